@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class FoodList : MonoBehaviour {
+	public FoodManager _foodManager;
+
+	void OnEnable()
+	{
+		_foodManager.InitFoodList ();
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class InvenBTN_Etc : MonoBehaviour {
+
+	public static int m_iSelectIndex;
+	
+	public int Index;
+	
+	public UI_Inventory _inventory;
+
+	public UILabel lbl_HaveCount;
+
+	public GameObject g_SelectImage;
+
+	void OnClick()
+	{
+		SetClick(Index);
+	}
+	
+	void SetClick(int _index)
+	{
+		Sound_Effect_Five.Instance.SOUNDPLAY_EFFECT("itemSelect");
+		m_iSelectIndex = _index;
+
+
+		_inventory.lbl_ItemName.text = UI_Inventory.GetInvenEtctName[_index];
+		_inventory.lbl_ItemDetailText.text = UI_Inventory.GetInvenEtctDetail[_index];
+		
+		_inventory.EtcBTN(_index);
+		_inventory._etcList.ButtonSelect(_index);
+
+		_inventory.g_WeaponInfo.SetActive(false);
+		_inventory.g_WearInfo.SetActive(false);
+		_inventory.lbl_ItemValueTitle.gameObject.SetActive(false);
+		_inventory.lbl_EffectOptionValueTitle.gameObject.SetActive(false);
+		_inventory.lbl_EffectOptionValueText.text = string.Empty;
+	}
+
+}

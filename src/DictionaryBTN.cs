@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class DictionaryBTN : MonoBehaviour {
+	public int Index;
+	public DictionaryManager _dictManager;
+
+	void OnClick()
+	{
+		_dictManager.ButtonSelect (Index);
+	}
+}
