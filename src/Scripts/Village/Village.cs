@@ -1,0 +1,1 @@
+namespace Village { class MyCharacter : global::MyCharacter { } }

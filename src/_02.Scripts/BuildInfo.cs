@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BuildInfo : MonoBehaviour {
+
+	public int Index;
+}
