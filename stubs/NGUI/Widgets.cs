@@ -8,7 +8,9 @@ public class UIWidget : MonoBehaviour {
 }
 
 public class UILabel : UIWidget {
-	public string text = "";
+	public static System.Action<UILabel> onTextSet;  // the host's view of what the screen shows
+	string mText = "";
+	public string text { get { return mText; } set { mText = value; if (onTextSet != null) onTextSet(this); } }
 	public Color gradientTop = Color.white;
 	public Color gradientBottom = new Color(0.7f, 0.7f, 0.7f);
 }

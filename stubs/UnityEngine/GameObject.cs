@@ -8,7 +8,7 @@ namespace UnityEngine {
 	public sealed class GameObject : Object {
 		internal List<Component> m_Comps = new List<Component>();
 		internal Transform m_Transform;
-		internal bool m_Active = true, m_Keep;
+		internal bool m_Active = true, m_Keep, m_Asset;  // m_Asset: a prefab, outside the scene until Instantiate copies it
 		public string tag = "Untagged";
 		public int layer;
 
@@ -22,7 +22,7 @@ namespace UnityEngine {
 
 		public Transform transform { get { return m_Transform; } }
 		public bool activeSelf { get { return m_Active; } }
-		public bool activeInHierarchy { get { return m_Active && (m_Transform.m_Parent == null || m_Transform.m_Parent.m_GameObject.activeInHierarchy); } }
+		public bool activeInHierarchy { get { return m_Active && !m_Asset && (m_Transform.m_Parent == null || m_Transform.m_Parent.m_GameObject.activeInHierarchy); } }
 		public void SetActive(bool value) {
 			if (m_Active == value) return;
 			m_Active = value;

@@ -68,6 +68,7 @@ namespace UnityEngine {
 			}
 		}
 
+		public static GameObject MakePrefab(GameObject go) { go.m_Asset = true; return go; }
 		public static void BeginLoad() { s_Loading = true; }
 		public static void EndLoad() {
 			s_Loading = false;
