@@ -29,10 +29,19 @@ public class GameHost {
 	// the game's static fields as a new process has them
 	static void ResetStatics() {
 		foreach (Type t in typeof(Global).Assembly.GetTypes())
-			if (t.TypeInitializer != null && !t.ContainsGenericParameters) t.TypeInitializer.Invoke(null, null);
-			else if (!t.ContainsGenericParameters)
+			if (!t.ContainsGenericParameters) {
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+				if (t.TypeInitializer != null) Rerun(t.TypeInitializer);  // after the defaults: a field that has no initializer stays at its default
+			}
+	}
+
+	// a type initializer run again (reflection's Invoke does not run one that has already run)
+	static void Rerun(ConstructorInfo init) {
+		System.Reflection.Emit.DynamicMethod m = new System.Reflection.Emit.DynamicMethod("", null, Type.EmptyTypes, init.Module, true);
+		m.GetILGenerator().Emit(System.Reflection.Emit.OpCodes.Call, init);
+		m.GetILGenerator().Emit(System.Reflection.Emit.OpCodes.Ret);
+		m.Invoke(null, null);
 	}
 
 	// a toast's or banner's text; its colour is set just after, so it is read when the next text comes or the line ends
@@ -65,9 +74,10 @@ public class GameHost {
 		case "click": Click(w); break;
 		case "type": Find(w[1]).GetComponentInChildren<UIInput>().value = w.Length > 2 ? w[2] : ""; Wait(Frame); break;
 		case "tap": Tap(w); break;
-		case "touch": Touch(Find(w[1])); break;
+		case "touch": Touch(Find(w[1]), w.Length > 2 ? float.Parse(w[2], System.Globalization.CultureInfo.InvariantCulture) : Frame); break;
 		case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1]), w.Length > 2 ? float.Parse(w[2], System.Globalization.CultureInfo.InvariantCulture) : Frame); break;
-		default: Shown.Add("? " + line + " (click NAME [INDEX], type NAME TEXT, tap NAME [TIMES], touch NAME, key KEY [SECONDS], wait SECONDS)"); break;
+		case "walk": MyCharacter.m_myCharacter.transform.position = Find(w[1]).transform.position; Wait(Frame); break;  // the joystick's walk (its script is not here) to where NAME stands
+		default: Shown.Add("? " + line + " (click NAME [INDEX], type NAME TEXT, tap NAME [TIMES], touch NAME [SECONDS], key KEY [SECONDS], walk NAME, wait SECONDS)"); break;
 		}
 		Report();
 		return Shown.GetRange(from, Shown.Count - from);
@@ -93,14 +103,15 @@ public class GameHost {
 		}
 	}
 
-	// a touch on a button that the scripts raycast from the UI camera
-	void Touch(GameObject go) {
+	// a touch on a button that the scripts raycast from the UI camera, held SECONDS (a frame: a tap)
+	void Touch(GameObject go, float seconds) {
 		Vector2 p = UICamera.currentCamera.WorldToScreenPoint(go.transform.position);
 		Input.SetTouches(new UnityEngine.Touch { position = p, phase = TouchPhase.Began });
 		Input.mousePosition = p;
 		Input.SetMouseButton(0, true);
 		Wait(Frame);
 		Input.SetTouches();
+		Wait(seconds - Frame);
 		Input.SetMouseButton(0, false);
 		Wait(Frame);
 	}
@@ -113,14 +124,14 @@ public class GameHost {
 	}
 
 	static GameObject Find(string name) {
-		GameObject go = GameObject.Find(name);
+		GameObject go = GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");  // an instantiated copy goes by its prefab's name
 		if (go == null) throw new ArgumentException("nothing named " + name + " is on the screen");
 		return go;
 	}
 
 	static GameObject FindIndexed(string name, int index) {
 		foreach (GameObject go in UnityHost.Objects)
-			if (go.name == name && go.activeInHierarchy)
+			if (go.name.Replace("(Clone)", "") == name && go.activeInHierarchy)
 				foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>()) {
 					FieldInfo f = c.GetType().GetField("Index") ?? c.GetType().GetField("ButtonIndex");
 					if (f != null && (int)f.GetValue(c) == index) return go;
@@ -173,7 +184,7 @@ public class GameHost {
 		int shown = 0;
 		for (string line; ; ) {
 			for (; shown < host.Shown.Count; shown++) Console.WriteLine("  " + host.Shown[shown]);
-			if ((line = Console.ReadLine()) == null) break;
+			if (Application.isQuitting || (line = Console.ReadLine()) == null) break;  // Application.Quit ends the run
 			Console.WriteLine("> " + line);
 			try { host.Do(line); } catch (ArgumentException e) { host.Shown.Add("! " + e.Message); }
 		}

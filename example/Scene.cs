@@ -19,7 +19,7 @@ public class Scene {
 		typeof(FieldManager51), typeof(FieldManager52), typeof(FieldManager53), typeof(FieldManager201), typeof(FieldManager202), typeof(FieldManager203),
 		typeof(BuildGroup), typeof(BuildInfo), typeof(NpcInfo), typeof(NpcMove), typeof(TreeInfo), typeof(RockInfo), typeof(WaterInfo),
 		typeof(GateCollider), typeof(EnemyAI), typeof(BossAI), typeof(myEnemy), typeof(EnemyBullet), typeof(TresureBox), typeof(CloudMove),
-		typeof(GetItemObject), typeof(GetBowlItem), typeof(ItemInfo), typeof(ShadowMotion), typeof(pool_child), typeof(updatePosition), typeof(updateRotate),
+		typeof(GetItemObject), typeof(GetBowlItem), typeof(ItemInfo), typeof(TreeManager), typeof(RockManager), typeof(WarpManager), typeof(ShadowMotion), typeof(pool_child), typeof(updatePosition), typeof(updateRotate),
 	};
 
 	// windows: their objects start hidden until the game opens them
@@ -29,8 +29,11 @@ public class Scene {
 		typeof(CraftEtcList), typeof(CraftWearList), typeof(CraftWeaponList), typeof(CraftUsedList), typeof(FishStartGauge), typeof(CouponManager), typeof(FoodManager),
 		typeof(FoodList), typeof(UI_WeaponList), typeof(UI_WearList), typeof(UI_PotionList), typeof(UISkillLevelInfo), typeof(DictionaryManager),
 		typeof(MainShopManager), typeof(FishGaugeUI), typeof(OptionManager), typeof(UI_QuestRewardManager), typeof(MatNoticePopup), typeof(MainShopBuyPopup),
-		typeof(UI_Inventory), typeof(OptionDetailBTN),
+		typeof(UI_Inventory), typeof(OptionDetailBTN), typeof(UIRewardItemManager), typeof(UIPresent),
 	};
+
+	// fields that the scene leaves empty ("Type.field"), for the game to fill as it runs
+	public static readonly HashSet<string> Empty = new HashSet<string>();
 
 	readonly Dictionary<Type, Component> shared = new Dictionary<Type, Component>();
 	readonly List<Component> made = new List<Component>();
@@ -74,7 +77,7 @@ public class Scene {
 	void Wire(Component c) {
 		for (Type t = c.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				if (f.IsPublic || f.IsDefined(typeof(SerializeField)))
+				if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && !Empty.Contains(t.Name + "." + f.Name))
 					f.SetValue(c, Fill(f.FieldType, f.GetValue(c), f.Name, c.transform));
 	}
 

@@ -250,6 +250,9 @@ public class CollectGauge : MonoBehaviour {
 
 		}
 
+		if(Index == 1 ? UISkillLevelInfo.SetSkillLevel_TREE() : UISkillLevelInfo.SetSkillLevel_ROCK())
+			_myPlayer.SetSkillLevelUp(Index + 1);
+
         _collectBTN.EffectCancel();
 		m_bCollectReadyState = false;
 		GlobalToast.Instance.ShowGlobalToast(121 , "채집 성공!!" , "blue");

@@ -9,6 +9,7 @@ namespace UnityEngine {
 		double m_Since;
 		float m_Offset;
 		public float speed = 1f;
+		public string[] exitStates = new string[0];  // the controller's states that go back to its entry state once played through
 
 		public void SetBool(string name, bool value) { m_Params[name] = value; }
 		public bool GetBool(string name) { object v; return m_Params.TryGetValue(name, out v) && (bool)v; }
@@ -29,7 +30,9 @@ namespace UnityEngine {
 		public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateName, layer, normalizedTime); }
 		// every state is taken as one second long
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) {
-			return new AnimatorStateInfo { m_Name = m_State, normalizedTime = m_Offset + (float)(Time.s_Time - m_Since) * speed };
+			float t = m_Offset + (float)(Time.s_Time - m_Since) * speed;
+			if (t >= 1f && Array.IndexOf(exitStates, m_State) >= 0) { m_State = ""; t -= 1f; }
+			return new AnimatorStateInfo { m_Name = m_State, normalizedTime = t };
 		}
 	}
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's physics and camera (UnityEngine.Physics, Collider, Rigidbody, Camera, ...): axis-aligned boxes, raycasts, trigger/collision messages, an orthographic projection.
+// Stand-in for the Unity engine's physics and camera (UnityEngine.Physics, Collider, Rigidbody, Camera, ...): axis-aligned boxes, raycasts, trigger/collision messages, bodies moved by velocity and gravity, an orthographic projection.
 using System;
 using System.Collections.Generic;
 
@@ -39,7 +39,42 @@ namespace UnityEngine {
 
 	public static class Physics {
 		public const int DefaultRaycastLayers = ~(1 << 2);
+		public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 		internal static HashSet<(Collider, Collider)> s_Pairs = new HashSet<(Collider, Collider)>();
+
+		// each body moves by its velocity (gravity and drag applied, frozen axes held); on each axis a solid collider
+		// without a Rigidbody that its own collider newly runs into stops it there
+		internal static void Move(float dt) {
+			var walls = new List<(Collider, Vector3, Vector3)>();
+			foreach (Collider c in Colliders())
+				if (!c.isTrigger && c.attachedRigidbody == null) { Vector3 min, max; c.Bounds(out min, out max); walls.Add((c, min, max)); }
+			foreach (GameObject go in UnityHost.s_Objects.ToArray()) {
+				Rigidbody rb = go.activeInHierarchy ? go.GetComponent<Rigidbody>() : null;
+				if (rb == null || rb.isKinematic) continue;
+				if (rb.useGravity) rb.velocity += gravity * dt;
+				rb.velocity *= 1f / (1f + dt * rb.drag);
+				Collider own = go.GetComponent<Collider>();
+				for (int i = 0; i < 3; i++) {
+					if (((int)rb.constraints & (2 << i)) != 0) rb.velocity[i] = 0f;
+					Vector3 step = Vector3.zero;
+					step[i] = rb.velocity[i] * dt;
+					if (step[i] == 0f) continue;
+					List<Collider> was = Hits(own, walls);
+					Vector3 from = go.transform.position;
+					go.transform.position = from + step;
+					foreach (Collider c in Hits(own, walls)) if (!was.Contains(c)) { go.transform.position = from; rb.velocity[i] = 0f; break; }
+				}
+			}
+		}
+		static List<Collider> Hits(Collider own, List<(Collider, Vector3, Vector3)> walls) {
+			var r = new List<Collider>();
+			if (own == null || !own.enabled || own.isTrigger) return r;
+			Vector3 a, b;
+			own.Bounds(out a, out b);
+			foreach ((Collider c, Vector3 min, Vector3 max) in walls)
+				if (a.x < max.x && min.x < b.x && a.y < max.y && min.y < b.y && a.z < max.z && min.z < b.z) r.Add(c);
+			return r;
+		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) {
 			return Raycast(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask);
@@ -157,6 +192,7 @@ namespace UnityEngine {
 		public Vector3 velocity;
 		public bool useGravity = true, isKinematic;
 		public RigidbodyConstraints constraints;
+		public float drag;
 		public void AddForce(Vector3 force) { velocity += force * 0.02f; }  // ForceMode.Force over one 0.02 s physics step, mass 1
 	}
 

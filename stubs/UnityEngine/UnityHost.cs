@@ -47,6 +47,7 @@ namespace UnityEngine {
 			Time.frameCount++;
 			Input.Frame();
 			foreach (Component c in Live()) if (c.m_Live && !c.m_Started) { c.m_Started = true; Send(c, "Start"); }
+			Physics.Move(Time.deltaTime);
 			Physics.Contacts();
 			foreach (Component c in Live()) if (c.m_Live && c.m_Started) Send(c, "Update");
 			foreach (Invocation i in s_Invokes.ToArray())

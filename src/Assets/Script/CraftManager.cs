@@ -37,6 +37,7 @@ public class CraftManager : MonoBehaviour
 
 	private void Start()
 	{
+		CraftManager._craftManager = this;
 	}
 
 	public static void SetWeaponCraftState(int itemIndex, int value)

@@ -23,16 +23,6 @@ public class QuickButton_Used : MonoBehaviour {
 			return;
 		}
 
-		iItemCnt = PlayerUseItemManager.GetUseItemIndex(_index);
-		PlayerUseItemManager.SetUseItemIndex(_index, iItemCnt - 1);
-		iItemCnt = PlayerUseItemManager.GetUseItemIndex(_index);
-		lbl_ItemCnt.text = iItemCnt.ToString();
-
-		if(iItemCnt <= 0) {
-			QuickSlotManager.SetQuickSlot(SlotIndex, string.Empty);
-			Destroy(gameObject);
-		}
-
 
 		switch(_index) {
 			case 1 : // 뚜벅초 물
@@ -383,6 +373,16 @@ public class QuickButton_Used : MonoBehaviour {
 					MyCharacter.m_myCharacter._myPlayer.ShowPlayerTalk("체력 회복!!");
 				}
 				break;
+		}
+
+		iItemCnt = PlayerUseItemManager.GetUseItemIndex(_index);
+		PlayerUseItemManager.SetUseItemIndex(_index, iItemCnt - 1);
+		iItemCnt = PlayerUseItemManager.GetUseItemIndex(_index);
+		lbl_ItemCnt.text = iItemCnt.ToString();
+
+		if(iItemCnt <= 0) {
+			QuickSlotManager.SetQuickSlot(SlotIndex, string.Empty);
+			Destroy(gameObject);
 		}
 	}
 }

@@ -38,6 +38,7 @@ public class UseBTN_UsedItem : MonoBehaviour {
 		
 		if(iSetItemIndex == 15)
 		{
+			if(FishStartGauge.m_bFishingState || CollectGauge.m_bCollectState || CollectGauge.m_bCollectReadyState) {UsedItem(iSetItemIndex); return;}
 			if(bPotalScrollFlag) {return;}
 			
 			if(!bPotalScrollFlag)

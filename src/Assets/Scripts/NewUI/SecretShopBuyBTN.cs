@@ -599,6 +599,7 @@ public class SecretShopBuyBTN : MonoBehaviour {
                 {
                     _commonInfo.SetJewel(-iPrice);
                     _commonInfo.SetJewel(30);
+                    SecretShopManager.SECRET_JEWEL_01++;
                     GlobalToast.Instance.ShowGlobalToast(121, "보너스 수정을 구매했습니다!", "green");
                     Sound_Effect_Seven.Instance.SOUNDPLAY_EFFECT("jewel");
                 }
@@ -614,6 +615,7 @@ public class SecretShopBuyBTN : MonoBehaviour {
                 {
                     _commonInfo.SetJewel(-iPrice);
                     _commonInfo.SetJewel(50);
+                    SecretShopManager.SECRET_JEWEL_02++;
                     GlobalToast.Instance.ShowGlobalToast(121, "보너스 수정을 구매했습니다!", "green");
                     Sound_Effect_Seven.Instance.SOUNDPLAY_EFFECT("jewel");
                 }
@@ -629,6 +631,7 @@ public class SecretShopBuyBTN : MonoBehaviour {
                 {
                     _commonInfo.SetJewel(-iPrice);
                     _commonInfo.SetJewel(80);
+                    SecretShopManager.SECRET_JEWEL_03++;
                     GlobalToast.Instance.ShowGlobalToast(121, "보너스 수정을 구매했습니다!", "green");
                     Sound_Effect_Seven.Instance.SOUNDPLAY_EFFECT("jewel");
                 }

@@ -10,12 +10,7 @@ public class UIManager : MonoBehaviour {
 		m_UIManager = this;
 	}
 
-	// 리뷰 작성하러 스토어로 간 뒤 감사 인사
+	// 리뷰 작성하러 스토어로 가기 전 (GameBTN 60 이 바로 스토어를 연다)
 	public void ReviewDelay() {
-		Invoke("ReviewThanks", 1.0f);
-	}
-
-	void ReviewThanks() {
-		GlobalToast.Instance.ShowGlobalToast(121, "리뷰 감사합니다!", "green");
 	}
 }

@@ -10,7 +10,7 @@ public class OptionDetailBTN : MonoBehaviour {
 	public static int CAMERA_ZOOMIN_STATE
 	{
 		get{
-			return PlayerPrefs.GetInt("CAMERA_ZOOMIN_STATE");
+			return PlayerPrefs.GetInt("CAMERA_ZOOMIN_STATE", 1);
 		}
 		set{
 			PlayerPrefs.SetInt("CAMERA_ZOOMIN_STATE", value);
@@ -20,7 +20,7 @@ public class OptionDetailBTN : MonoBehaviour {
 	public static int CAMERA_ROTATE_STATE
 	{
 		get{
-			return PlayerPrefs.GetInt("CAMERA_ROTATE_STATE");
+			return PlayerPrefs.GetInt("CAMERA_ROTATE_STATE", 1);
 		}
 		set{
 			PlayerPrefs.SetInt("CAMERA_ROTATE_STATE", value);

@@ -24,9 +24,12 @@ public class myEnemy : MonoBehaviour {
 	ObjectPool _poolEnemyDamageText;
 	ObjectPool _poolEnemyDamageEffect;
 
+	EnemyAI _enemyAI;
+
 	void Start()
 	{
 		InitHp();
+		_enemyAI = GetComponent<EnemyAI>();
 
 		switch (Global.m_iCurrentMapIndex)
 		{
@@ -79,9 +82,41 @@ public class myEnemy : MonoBehaviour {
 			MyCharacter.lst_EnemyTarget.Remove(this);
 			MyCharacter.m_myCharacter._myPlayer.SetExp(Exp);
 			_poolDropItem.ObjectMake_ItemValue(transform.position, false, ItemValue);
+
+			// 처치 수 : 일반몹은 경비대장 사냥퀘스트, 정예몹과 보스(18)는 현상금사냥꾼, 보스는 현장연구원 퀘스트(25)
+			int iQuest = _enemyAI is BossAI ? 18 : (_enemyAI.EnemyIndex % 100 / 10 - 1) * 6 + _enemyAI.EnemyIndex % 10;
+			if (_enemyAI.EnemyIndex > 100 || iQuest == 18)
+			{
+				if (QuestTalkManager.QUEST_STATE_02 == -iQuest)
+					UI_QuestManager.M_ENEMY_QUEST_KILL_CNT++;
+			}
+			else if (QuestTalkManager.QUEST_STATE_12 == -iQuest)
+				UI_QuestManager.ENEMY_QUEST_KILL_CNT++;
+
+			if (iQuest == 18)
+				NomalQuestTalk.NOMALQUEST_KILLCNT_25++;
+
+			if (UISkillLevelInfo.SetSkillLevel_COMBAT())
+				MyCharacter.m_myCharacter._myPlayer.SetSkillLevelUp(1);
+
+			// 일반몹은 자기 리스폰 위치에서 다시 나온다 (정예몹, 보스는 EnemyManager 타이머로)
+			gameObject.SetActive(false);
+			if (iQuest != 18 && _enemyAI.EnemyIndex < 100)
+				Invoke("Respone", 5f);
 		}
 
 		if (g_HpBar != null)
 			g_HpBar.fillAmount = (float)iCurrentHp / Hp;
+	}
+
+	void Respone()
+	{
+		transform.position = _enemyAI.t_MyRespone.position;
+		InitHp();
+		_myCollider.enabled = true;
+		_enemyState = EnemyState.IDLE;
+		_enemyAI.bCombatFlag = false;
+		gameObject.SetActive(true);
+		_enemyAI.SetMoveEnable();
 	}
 }

@@ -153,7 +153,7 @@ public class BuffManager : MonoBehaviour
 		}//if(0.0f<m_fBuffRemainTime03)
 		else
 		{
-			if(9.93f<=sprite_BuffIcon_MoveSpeed.color.a)
+			if(0.993f<=sprite_BuffIcon_MoveSpeed.color.a)
 			{
 				sprite_BuffIcon_MoveSpeed.color=BuffIconDiableColor;
 			}//if(9.93f<=sprite_BuffIcon_MoveSpeed.color.a)
@@ -178,7 +178,7 @@ public class BuffManager : MonoBehaviour
 		{
 			m_iBuffCripProb=0;
 
-			if(9.93f<=sprite_BuffIcon_CriProb.color.a)
+			if(0.993f<=sprite_BuffIcon_CriProb.color.a)
 			{
 				sprite_BuffIcon_CriProb.color=BuffIconDiableColor;
 			}//if(9.93f<=sprite_BuffIcon_CriProb.color.a)
@@ -233,7 +233,7 @@ public class BuffManager : MonoBehaviour
 		{
 			m_fBuffAttackSpeed_PER=0.0f;
 
-			if(9.93f<=sprite_BuffIcon_AttackSpeed.color.a)
+			if(0.993f<=sprite_BuffIcon_AttackSpeed.color.a)
 			{
 				sprite_BuffIcon_AttackSpeed.color=BuffIconDiableColor;
 			}//if(9.93f<=sprite_BuffIcon_AttackSpeed.color.a)
@@ -337,7 +337,7 @@ public class BuffManager : MonoBehaviour
 		{
 			m_bBuffFatigueAvoid=false;
 
-			if(9.93f<=sprite_BuffIcon_FatigueAvoid.color.a)
+			if(0.993f<=sprite_BuffIcon_FatigueAvoid.color.a)
 			{
 				sprite_BuffIcon_FatigueAvoid.color=BuffIconDiableColor;
 			}//if(9.93f<=sprite_BuffIcon_FatigueAvoid.color.a)

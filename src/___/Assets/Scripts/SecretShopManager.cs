@@ -211,7 +211,7 @@ public class SecretShopManager : MonoBehaviour
 			else if (m_iItemIndex[_count] <= 600)
 			{
 				int _itemIndex = m_iItemIndex[_count] - 300;
-				if (PlayerWearManager.GetWearIndex(_itemIndex) >= 1 || CraftManager.GetWeaponCraftState(_itemIndex) >= 1)
+				if (PlayerWearManager.GetWearIndex(_itemIndex) >= 1 || CraftManager.GetWearCraftState(_itemIndex) >= 1)
 				{
 					SetNotDuplicationInt(min, max);
 				}

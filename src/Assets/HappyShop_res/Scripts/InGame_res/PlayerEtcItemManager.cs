@@ -255,6 +255,7 @@ public class PlayerEtcItemManager : MonoBehaviour
 		if (_value <= 0) {
 			_value = 0;
 		}
+		else UI_AtlasEtcItemList.SetAtlasEtcState(_itemIndex, 1); // 얻은 아이템은 도감에 (151~183)
 
 		switch (_itemIndex) {
 		case 1:

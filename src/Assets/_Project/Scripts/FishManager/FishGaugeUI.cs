@@ -171,6 +171,9 @@ public class FishGaugeUI : MonoBehaviour
             _myCharacter._myPlayer.ShowPlayerTalk("오예");
         }
 
+        if (UISkillLevelInfo.SetSkillLevel_FISH())
+            _myCharacter._myPlayer.SetSkillLevelUp(4);
+
         FishReward(WaterManager.m_iCurrentFishIndex, WaterManager.GetFishLength(WaterManager.m_iCurrentFishIndex));
     }
 

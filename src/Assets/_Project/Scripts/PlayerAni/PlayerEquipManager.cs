@@ -239,7 +239,7 @@ public class PlayerEquipManager : MonoBehaviour
 			}
 			PlayerWearManager.SetCostumeEquipIndex(0);
 			g_Wear[wearEquipIndex].SetActive(true);
-			PlayerWeaponManager.m_iTempWeaponEquipIndex = wearEquipIndex;
+			PlayerWearManager.m_iTempWearEquipIndex = wearEquipIndex;
 			SetWeaponEquip(PlayerWeaponManager.GetWeaponEquipIndex());
 			SetHeadEquip(PlayerWearManager.GetHeadEquipIndex());
 			SetDecoEquip(PlayerWearManager.GetDecoEquipIndex());
@@ -265,7 +265,7 @@ public class PlayerEquipManager : MonoBehaviour
 			}
 			PlayerWearManager.SetCostumeEquipIndex(0);
 			g_Wear[0].SetActive(true);
-			PlayerWeaponManager.m_iTempWeaponEquipIndex = 0;
+			PlayerWearManager.m_iTempWearEquipIndex = 0;
 			SetWeaponEquip(PlayerWeaponManager.GetWeaponEquipIndex());
 			SetHeadEquip(PlayerWearManager.GetHeadEquipIndex());
 			SetDecoEquip(PlayerWearManager.GetDecoEquipIndex());

@@ -146,6 +146,7 @@ public class MainShopBuyBTN : MonoBehaviour {
                     Sound_Effect_Seven.Instance.SOUNDPLAY_EFFECT("jewel");
                     _commonInfo.SetJewel(-200);
                     PlayerEtcItemManager.SetEtcItemIndex(145, 1);
+                    Global.m_iTempFatigueRuneState = PlayerEtcItemManager.GetEtcItemIndex(145);
                     g_InvenNewImage.SetActive(true);
                     g_Popup.SetActive(false);
                 }
