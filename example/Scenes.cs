@@ -99,6 +99,16 @@ public static partial class Scenes {
 		return save;
 	}
 
+	// an NPC as NpcManager's double tap finds it: tagged NPC, with its index, its collider and the Animator that the smith's hammer plays
+	static NpcInfo Npc(Scene s, int index, Vector3 at) {
+		GameObject npc = s.Make("NPC" + index.ToString("00"), null, typeof(NpcInfo), typeof(Animator), typeof(BoxCollider));
+		npc.tag = "NPC";
+		npc.transform.localPosition = at;
+		NpcInfo info = npc.GetComponent<NpcInfo>();
+		info.Index = index;
+		return info;
+	}
+
 	static void Village(Scene s) {
 		VillageManager01 village = s.Add<VillageManager01>(new GameObject("VillageManager01"));
 		village.g_SceneSave = SceneSave(s);

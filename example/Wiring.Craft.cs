@@ -76,11 +76,7 @@ public static partial class Scenes {
 	static partial void CraftScene(Scene s, string level) {
 		if (level == "Village01") {
 			// the restaurant's NPC (NpcInfo 18), within NpcManager's reach of the player's start
-			GameObject npc = new GameObject("NPC18");
-			npc.tag = "NPC";
-			npc.AddComponent<NpcInfo>().Index = 18;
-			npc.AddComponent<BoxCollider>().size = new Vector3(2, 4, 2);
-			npc.transform.localPosition = new Vector3(-8, 0, 6);
+			Npc(s, 18, new Vector3(-8, 0, 6));
 		}
 		if (level == "Field01") {
 			// a recipe drop (강철도끼 제작서) where a saved game starts in this field; it goes to the field's GetBowlItem, not to an ItemManager

@@ -92,11 +92,8 @@ public static partial class Scenes {
 		for (int i = 0; i < ids.Length; i++) {
 			string name = "NPC" + ids[i].ToString("00");
 			if (GameObject.Find(name) != null) continue;
-			GameObject npc = s.Make(name, null, typeof(NpcInfo), typeof(BoxCollider));
-			npc.tag = "NPC";
-			npc.transform.localPosition = level == "Village01" ? new Vector3(10 + i % 2 * 2, 0, i / 2 * 1.5f - 6) : new Vector3(8, 0, -38);
-			npc.GetComponent<NpcInfo>().Index = ids[i];
-			if (ids[i] >= 33) (npc.GetComponent<NpcInfo>()._npcMove = s.Add<NpcMove>(npc))._transform = npc.transform;  // the merchants' walk (here on the spot), which their talk stops
+			NpcInfo npc = Npc(s, ids[i], level == "Village01" ? new Vector3(10 + i % 2 * 2, 0, i / 2 * 1.5f - 6) : new Vector3(8, 0, -38));
+			if (ids[i] >= 33) (npc._npcMove = s.Add<NpcMove>(npc.gameObject))._transform = npc.transform;  // the merchants' walk (here on the spot), which their talk stops
 		}
 	}
 }

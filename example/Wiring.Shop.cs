@@ -72,18 +72,8 @@ public static partial class Scenes {
 	}
 
 	static partial void ShopScene(Scene s, string level) {
-		// the weapon merchant in the village and the secret shop's NPC in Field01 (shown while Global keeps the shop there), near the player's start
-		if (level == "Village01" && GameObject.Find("NPC08") == null) ShopNpc(s, 8, new Vector3(6, 0, -6)).AddComponent<Animator>();
-		if (level == "Field01") s.Get<FieldManager01>().g_SecretShopNPC = ShopNpc(s, 13, new Vector3(48, 0, -10));
-	}
-
-	static GameObject ShopNpc(Scene s, int index, Vector3 at) {
-		GameObject npc = s.Make("NPC" + index.ToString("00"), null, typeof(NpcInfo), typeof(BoxCollider));
-		npc.tag = "NPC";
-		npc.transform.localPosition = at;
-		npc.GetComponent<NpcInfo>().Index = index;
-		npc.SetActive(index != 13);
-		return npc;
+		// the secret shop's NPC in Field01 near the player's start, shown while Global keeps the shop there (the weapon merchant, NPC 8, is the village's)
+		if (level == "Field01") (s.Get<FieldManager01>().g_SecretShopNPC = Npc(s, 13, new Vector3(48, 0, -10)).gameObject).SetActive(false);
 	}
 
 	static GameObject ShopWindow(string name, Transform parent) {

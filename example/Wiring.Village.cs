@@ -59,8 +59,8 @@ public static partial class Scenes {
 		rocks.g_Rock01 = new[] { rock };
 		rocks.g_Rock02 = rocks.g_Rock03 = rocks.g_Rock04 = rocks.g_Rock05 = rocks.g_Rock06 = rocks.g_Rock07 = rocks.g_Rock08 = rocks.g_Rock09 = rocks.g_Rock10 = new RockInfo[0];
 		// the smith (NPC 8) near the start, with the animator that plays its hammer; the general merchant (NPC 4) walks about out of reach
-		VillageNpc(s, "NPC08", 8, new Vector3(6, 0, -6));
-		NpcInfo walker = VillageNpc(s, "NPC04", 4, new Vector3(24, 0, -16));
+		Npc(s, 8, new Vector3(6, 0, -6));
+		NpcInfo walker = Npc(s, 4, new Vector3(24, 0, -16));
 		NpcMove move = walker._npcMove = s.Add<NpcMove>(walker.gameObject);
 		move._transform = walker.transform;
 		move._animNpc = walker.GetComponent<Animator>();
@@ -138,13 +138,5 @@ public static partial class Scenes {
 		go.tag = tag;
 		go.layer = 13;
 		return go;
-	}
-
-	static NpcInfo VillageNpc(Scene s, string name, int index, Vector3 at) {
-		GameObject npc = s.Make(name, null, typeof(NpcInfo), typeof(Animator), typeof(BoxCollider));
-		npc.tag = "NPC";
-		npc.transform.localPosition = at;
-		npc.GetComponent<NpcInfo>().Index = index;
-		return npc.GetComponent<NpcInfo>();
 	}
 }
