@@ -23,10 +23,6 @@ public static partial class Scenes {
 			tab.g_InventoryList = lists;
 			lists[i - 1].SetActive(i == 1);
 		}
-		// the materials, gathered things and fish are fixed buttons in their lists
-		foreach (int i in new[] { 140, 145 }) s.Add<InvenBTN_Etc>(s.Make("InvenBTN_Etc", inv._etcList.transform)).Index = i;
-		s.Add<InvenBTN_Collect>(s.Make("InvenBTN_Collect", inv._collectList.transform)).Index = 1;
-		s.Add<InvenBTN_Fish>(s.Make("InvenBTN_Fish", inv._fishList.transform)).Index = 3;
 		// the panel's buttons are UI_Inventory.g_Button[0..7], in the order that it shows them
 		Type[] buttons = { typeof(EquipBTN_Weapon), typeof(ClearBTN_Weapon), typeof(EquipBTN_Wear), typeof(ClearBTN_Wear),
 			typeof(UpgradePopupBTN), typeof(InvenQuickSlotBTN), typeof(UseBTN_UsedItem), typeof(EtcUpgradeUpupBTN) };
@@ -55,13 +51,18 @@ public static partial class Scenes {
 			quick.g_QuickPlus[i] = InvHidden("QuickPlus" + (i + 1), quick.transform);
 			s.Add<QuickSlotBTN>(s.Make("QuickSlotBTN", quick.g_QuickPlus[i].transform)).Index = i + 1;
 		}
-		// one prefab per item, named after it (QuickSlotManager tells the slots' buttons apart by name): the lists' buttons and the quick slots' buttons
+		// one prefab per item, named after it (QuickSlotManager tells the slots' buttons apart by name): the lists' buttons and the quick slots' buttons;
+		// the materials', gathered things' and fish lists leave the slots past their items empty
+		Scene.Empty.Add("UI_ItemList.g_ItemList");
 		for (int i = 1; i < 260; i++) {
 			wear.g_WearList[i] = InvItem(s, "InvenWear", typeof(InvenBTN_Wear), i);
 			if (i < 250) weapons.g_WeaponList[i] = InvItem(s, "InvenWeapon", typeof(InvenBTN_Weapon), i);
 			if (i < 230) quick.g_WeaponQuickButton[i] = InvItem(s, "QuickWeapon", typeof(QuickButton_Weapon), i);
 			if (i < 60) used.g_ItemList[i] = InvItem(s, "InvenUsed", typeof(InvenBTN_UseItem), i);
 			if (i < 60) quick.g_UsedQuickButton[i] = InvItem(s, "QuickUsed", typeof(QuickButton_Used), i);
+			if (i < 200) inv._etcList.g_ItemList[i] = InvItem(s, "InvenEtc", typeof(InvenBTN_Etc), i);
+			if (i < 61) inv._collectList.g_ItemList[i] = InvItem(s, "InvenCollect", typeof(InvenBTN_Collect), i);
+			if (i < 90) inv._fishList.g_ItemList[i] = InvItem(s, "InvenFish", typeof(InvenBTN_Fish), i);
 		}
 		// the player's body and costume models (PlayerEquipManager.g_Wear), each with the Animator that MyCharacter plays while it is worn
 		PlayerEquipManager equip = s.Get<PlayerEquipManager>();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Xunit;
 
 // The inventory's jobs, each from a new save in the village through the bag button.
@@ -11,6 +12,11 @@ public class InventoryTests {
 		PlayerWeaponManager.SetWeaponIndex(1, 3);
 		PlayerWearManager.SetWearIndex(21, 2);
 		PlayerUseItemManager.SetUseItemIndex(2, 3);
+		PlayerEtcItemManager.SetEtcItemIndex(131, 2);
+		FishManager.SetFishCount(3, 1);
+		// a harvest of the tree (감나무, 51) with the axe
+		((PlayerEquipManager)UnityEngine.Object.FindObjectOfType(typeof(PlayerEquipManager))).SetWeaponEquip(101);
+		foreach (string line in new[] { "wait 1", "tap Tree 2", "click CollectBTN", "wait 5", "walk Tree" }) host.Do(line);
 		Assert.Contains("shown SceneSave/Inventory", host.Do("click BagBTN"));
 		Assert.Contains(Panel + "lbl_ItemWeaponValue01: 공격력 +10", host.Do("click InvenWeapon1"));
 		Assert.Contains(Panel + "lbl_ItemName: 낡은대검 +2", host.Shown);
@@ -19,11 +25,14 @@ public class InventoryTests {
 		Assert.Contains(Panel + "lbl_ItemWearValue02: 체력 +28", host.Do("click InvenWear21"));
 		Assert.Contains("label SceneSave/Inventory/UI_PotionList/t_Parent/InvenUsed2/lbl_HaveCount: 3", host.Do("click Inventory_Tap 3"));
 		Assert.Contains(Panel + "lbl_ItemName: 체력포션(중)", host.Do("click InvenUsed2"));
-		host.Do("click Inventory_Tap 4");
-		Assert.Contains(Panel + "lbl_ItemName: 강화석", host.Do("click InvenBTN_Etc 140"));
-		host.Do("click Inventory_Tap 5");
-		Assert.Contains(Panel + "lbl_ItemName: 돌", host.Do("click InvenBTN_Collect 1"));
-		Assert.Contains(Panel + "lbl_ItemName: 붕어", host.Do("click InvenBTN_Fish 3"));
+		Assert.Contains("label SceneSave/Inventory/UI_EtcList/t_Parent/InvenEtc131/lbl_HaveCount: 2", host.Do("click Inventory_Tap 4"));
+		Assert.Contains(Panel + "lbl_ItemName: 빈병", host.Do("click InvenEtc131"));
+		Assert.Throws<ArgumentException>(() => host.Do("click InvenEtc140"));
+		List<string> shown = host.Do("click Inventory_Tap 5");
+		Assert.Contains("label SceneSave/Inventory/UI_CollectList/t_Parent/InvenCollect51/lbl_HaveCount: " + TreeManager.GetTreeCount(1), shown);
+		Assert.Contains("label SceneSave/Inventory/UI_CollectList/UI_FishList/t_Parent/InvenFish3/lbl_HaveCount: 1", shown);
+		Assert.Contains(Panel + "lbl_ItemName: 감나무", host.Do("click InvenCollect51"));
+		Assert.Contains(Panel + "lbl_ItemName: 붕어", host.Do("click InvenFish3"));
 	}
 
 	[Fact]
@@ -196,8 +205,9 @@ public class InventoryTests {
 		Assert.Equal(900, Global.MY_GOLD);
 		Assert.Contains("toast (red): 강화석이 부족합니다", host.Do("click UpgradeBTN"));
 		PlayerEtcItemManager.SetEtcItemIndex(140, 10);
-		UnityEngine.Random.InitState(10);  // rolls 96: over 85%; the stone, gold and materials are spent all the same
+		UnityEngine.Random.InitState(6);  // rolls 87: over 85%, the spent stone's bonus gone; the gold and materials are spent all the same
 		Assert.Contains("toast (red): 강화에 실패했습니다", host.Do("click UpgradeBTN"));
+		Assert.Equal(0, PlayerEtcItemManager.GetEtcItemIndex(135));
 		Assert.Equal(2, PlayerWeaponManager.GetWeaponIndex(1));
 		Assert.Equal(5, PlayerEtcItemManager.GetEtcItemIndex(140));
 		Assert.Equal(700, Global.MY_GOLD);
@@ -224,7 +234,7 @@ public class InventoryTests {
 		Global.MY_JEWEL = 30;
 		host.Do("click BagBTN");
 		host.Do("click Inventory_Tap 4");
-		host.Do("click InvenBTN_Etc 145");
+		host.Do("click InvenEtc145");
 		Assert.Contains("label SceneSave/Inventory/UI_Inventory/EtcUpgradeUpupBTN/lbl_JewelCnt: 수정 x 20", host.Do("click EtcUpgradeUpupBTN"));
 		Assert.Contains("toast (blue): 강화에 성공했습니다!!", host.Do("click EtcUpgradeBTN"));
 		Assert.Equal(2, PlayerEtcItemManager.GetEtcItemIndex(145));

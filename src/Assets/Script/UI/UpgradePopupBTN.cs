@@ -13,6 +13,7 @@ public class UpgradePopupBTN : MonoBehaviour {
 	public UILabel lbl_NeedMat;
 	public UILabel lbl_NeedGold;
 	public UILabel lbl_UpgradeProb;
+	public UpgradeStoneBTN _upgradeStoneBTN;
 
 	static int[,] BuildUpgradeMat(int[] _value, int _div) {
 		int[,] table = new int[5, 11];
@@ -38,6 +39,10 @@ public class UpgradePopupBTN : MonoBehaviour {
 		int grade = GetWeaponGrade(index);
 
 		g_Window.SetActive(true);
+		// 고른 강화연마제는 강화 한 번에 쓰임 : 창을 열 때와 강화 뒤 (UpgradeBTN 이 다시 부름) 선택 해제
+		UpgradeStoneBTN.m_iSelectIndex = 0;
+		UpgradeStoneBTN.m_iUpstoneValue = 0;
+		for(int i = 0; i < _upgradeStoneBTN.g_CheckEnable.Length; i++) _upgradeStoneBTN.g_CheckEnable[i].SetActive(false);
 		m_iCurrentUpgradeProb = level < 10 ? UI_WeaponList.UpgradeProbs[level] : 0;
 		lbl_ItemName.text = (weapon ? UI_Inventory.GetInvenWeaponName[index] : UI_Inventory.GetInvenWearName[index]) + " +" + level;
 		lbl_NeedMat.text = PlayerEtcItemManager.GetEtcItemIndex(140) + " / " + m_iUpgradeWeaponMat01[grade, level];
