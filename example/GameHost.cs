@@ -46,12 +46,20 @@ public class GameHost {
 
 	// a toast's or banner's text; its colour is set just after, so it is read when the next text comes or the line ends
 	UILabel toast;
+	int toastFrame, lastFrame;  // the frames in which this toast and the last one were set
+	string lastToast;
 	void OnText(UILabel label) {
 		Toast();
-		if ((GlobalToast.Instance != null && label == GlobalToast.Instance.lbl_Toast) || (EventNotice.Instance != null && label == EventNotice.Instance.lbl_Notice)) toast = label;
+		if ((GlobalToast.Instance != null && label == GlobalToast.Instance.lbl_Toast) || (EventNotice.Instance != null && label == EventNotice.Instance.lbl_Notice)) { toast = label; toastFrame = Time.frameCount; }
+		// the loading screen goes with its scene at the end of the frame that shows it, so its labels are read as they are set
+		if (label.GetComponentInParent<LoadingUI>() != null) Shown.Add("label " + Path(label.transform) + ": " + (labels[label] = label.text));
 	}
 	void Toast() {
-		if (toast != null) Shown.Add((toast == GlobalToast.Instance.lbl_Toast ? "toast (" : "notice (") + ColorName(toast.color) + "): " + toast.text);
+		if (toast == null) return;
+		string line = (toast == GlobalToast.Instance.lbl_Toast ? "toast (" : "notice (") + ColorName(toast.color) + "): " + toast.text;
+		if (line != lastToast || toastFrame != lastFrame) Shown.Add(line);  // the same toast set again within a frame is one on the screen
+		lastToast = line;
+		lastFrame = toastFrame;
 		toast = null;
 	}
 

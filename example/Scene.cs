@@ -109,7 +109,7 @@ public class Scene {
 	}
 
 	// a distinct object of a game type (an array's element)
-	Component New(Type type, string name, Transform parent) {
+	public Component New(Type type, string name, Transform parent) {
 		if (type.IsAbstract) return null;
 		GameObject go = new GameObject(name);
 		go.transform.parent = parent;

@@ -53,7 +53,6 @@ public static partial class Scenes {
 		s.Add<GameStart>(new GameObject("GameStart")).g_NickPopup = popup;
 		s.Add<NickNameBTN>(s.Make("NickNameBTN", popup.transform)).g_Window = popup;
 		s.Make("PopupManager", null, typeof(PopupManager));
-		s.Make("LoadingUI", null, typeof(LoadingUI));
 	}
 
 	// the SceneSave prefab that VillageManager01 and the field managers instantiate: the money bar, the tutorials,

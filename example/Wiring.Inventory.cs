@@ -31,10 +31,17 @@ public static partial class Scenes {
 		Type[] buttons = { typeof(EquipBTN_Weapon), typeof(ClearBTN_Weapon), typeof(EquipBTN_Wear), typeof(ClearBTN_Wear),
 			typeof(UpgradePopupBTN), typeof(InvenQuickSlotBTN), typeof(UseBTN_UsedItem), typeof(EtcUpgradeUpupBTN) };
 		for (int i = 0; i < buttons.Length; i++) inv.g_Button[i] = s.Make(buttons[i].Name, inv.transform, buttons[i]);
+		// the bag's preview of the player (PlayerEquipManager 1, its own models, dressed as the bag opens), which the equip and clear buttons dress too
+		PlayerEquipManager preview = (PlayerEquipManager)s.New(typeof(PlayerEquipManager), "InvenPreview", win.transform);
+		preview.Index = 1;
+		preview.g_WeaponCollider = new Collider[0];  // the player's hitboxes only
+		for (int i = 0; i < 130; i++) preview.t_WeaponParent[i] = preview.t_HeadDecoParent[i] = preview.t_WingParent[i] = (preview.g_Wear[i] = InvHidden("Wear" + i, preview.transform)).transform;
+		for (int i = 0; i < 4; i++) buttons[i].GetField("_playerEquipManager_Inven").SetValue(inv.g_Button[i].GetComponent(buttons[i]), preview);
 		// the upgrade popup holds the upgrade button and the three stones; the stones and UpgradeBTN share the stones' check marks
 		UpgradePopupBTN up = inv.g_Button[4].GetComponent<UpgradePopupBTN>();
 		up.g_Window = InvHidden("UpgradePopup", win.transform);
 		s.Make("UpgradeBTN", up.g_Window.transform, typeof(UpgradeBTN));
+		MenuCloser("Button_exitINVEN", win, 0).g_EtcObj = up.g_Window;  // the bag's close button, which closes its upgrade popup too
 		GameObject[] checks = new GameObject[3];
 		for (int i = 1; i <= 3; i++) {
 			checks[i - 1] = InvHidden("Check" + i, up.g_Window.transform);

@@ -3,7 +3,7 @@ using UnityEngine;
 
 // Menus: the menu button and its sliding window (options, atlas, dictionary, coupon, review, "coming soon", exit), the option window,
 // the coupon window, the dictionary, the atlas with its "new" badges, the NPC talk windows' exits, a notice popup;
-// in the title, the quit popup and the loading screen (both kept across scenes).
+// the loading screen, the quit popup that the back key toggles; in the title, its own quit popup and the one kept across scenes.
 public static partial class Scenes {
 	static partial void MenuSave(Scene s, GameObject save) {
 		GameObject menu = MenuPart("MenuWindow", save.transform, false);
@@ -70,6 +70,9 @@ public static partial class Scenes {
 		fight.g_AtlasUI_New = MenuPart("AtlasNew", menu.transform, false);
 		collect.g_CollectNewNotice = MenuPart("AtlasCollectNew", atlas.transform, false);
 		fish.g_AtlasFishUI_New = fight.g_AtlasFishUI_New = MenuPart("AtlasFishNew", atlas.transform, false);
+		QuestTalkManager quest = s.Get<QuestTalkManager>();  // a new quest lights the menu's badge, a quest's reward item the bag's
+		quest.g_QuestNewImage = me.g_MenuNewImage;
+		quest.g_InvenNewImage = me.g_InvenNewImage;
 		foreach (CollectGauge g in save.GetComponentsInChildren<CollectGauge>(true)) {
 			g.g_Menu_NewNotice = me.g_MenuNewImage;
 			g.g_AtlasUI_New = fight.g_AtlasUI_New;
@@ -83,6 +86,15 @@ public static partial class Scenes {
 				f.SetValue(npcs, talk);
 				MenuCloser("TalkExitBTN", talk, 1);
 			}
+		// the loading screen that a gate or a warp shows: the NPC's picture and name, the tip and the "Loading..." text; a child of the scene's
+		// SceneSave, it goes with the scene (LoadingUI's DontDestroyOnLoad keeps only a root object)
+		LoadingUI loading = s.Add<LoadingUI>(s.Make("LoadingUI", save.transform));
+		loading.g_Loading = MenuPart("Loading", loading.transform, false);
+		loading.sprite_Npc = s.Make("sprite_Npc", loading.g_Loading.transform, typeof(UISprite)).GetComponent<UISprite>();
+		loading.lbl_NpcName = s.Make("lbl_NpcName", loading.g_Loading.transform, typeof(UILabel)).GetComponent<UILabel>();
+		loading.lbl_LoadingTip = s.Make("lbl_LoadingTip", loading.g_Loading.transform, typeof(UILabel)).GetComponent<UILabel>();
+		loading.lbl_Loading = s.Make("lbl_Loading", loading.g_Loading.transform, typeof(UILabel)).GetComponent<UILabel>();
+		MenuExitPopup(me.g_ExitPopup = MenuPart("ExitPopup", save.transform, false));
 		// a notice shown on entering, closed for good by its button
 		GameObject notice = MenuPart("NoticePopup", save.transform, true);
 		s.Add<WindowDestroy>(s.Make("WindowDestroy", notice.transform)).g_Window = notice;
@@ -105,13 +117,8 @@ public static partial class Scenes {
 			popup.g_UiPopup = MenuPart("UiPopup", popup.transform, false);
 			popup.lbl_Text = s.Make("lbl_Text", popup.g_UiPopup.transform, typeof(UILabel)).GetComponent<UILabel>();
 			s.Make("Popup_OK", popup.g_UiPopup.transform).AddComponent<Popup_OK>().g_Window = popup.g_UiPopup;
-			// the loading screen: the NPC's picture and name, the tip and the "Loading..." text
-			LoadingUI loading = s.Get<LoadingUI>();
-			loading.g_Loading = MenuPart("Loading", loading.transform, false);
-			loading.sprite_Npc = s.Make("sprite_Npc", loading.g_Loading.transform, typeof(UISprite)).GetComponent<UISprite>();
-			loading.lbl_NpcName = s.Make("lbl_NpcName", loading.g_Loading.transform, typeof(UILabel)).GetComponent<UILabel>();
-			loading.lbl_LoadingTip = s.Make("lbl_LoadingTip", loading.g_Loading.transform, typeof(UILabel)).GetComponent<UILabel>();
-			loading.lbl_Loading = s.Make("lbl_Loading", loading.g_Loading.transform, typeof(UILabel)).GetComponent<UILabel>();
+			IntroManager intro = s.Get<IntroManager>();
+			MenuExitPopup(intro.g_GameExitPopup = MenuPart("GameExitPopup", intro.transform, false));
 		}
 		if (level.EndsWith("Intro")) return;
 		// the fish list has a line only for the fish that there are
@@ -141,9 +148,16 @@ public static partial class Scenes {
 	}
 
 	// a window's exit (type 1: it also ends an NPC's talk)
-	static void MenuCloser(string name, GameObject window, int type) {
+	static WindowHide MenuCloser(string name, GameObject window, int type) {
 		WindowHide b = MenuPart(name, window.transform, true).AddComponent<WindowHide>();
 		b.g_Window = window;
 		b.WindowType = type;
+		return b;
+	}
+
+	// a quit popup that the back key toggles: its cancel closes it, its quit button quits
+	static void MenuExitPopup(GameObject popup) {
+		MenuCloser("ExitCancelBTN", popup, 0);
+		MenuButton(999, popup.transform, popup);
 	}
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // The village: the house's talk and cost window, the gathering gauges and their drops, the gift, and in Village01 the trees and
-// rocks, a smith and a walking merchant, a treasure chest, a warp stone and two gates.
+// rocks, a smith and a walking merchant, a treasure chest, a warp stone and two gates; the warp map; the maze's warp stone in Dungeon01.
 public static partial class Scenes {
 	static partial void VillageSave(Scene s, GameObject save) {
 		MyCharacter me = s.Get<MyCharacter>();
@@ -32,10 +32,16 @@ public static partial class Scenes {
 		UIPresent gift = s.Get<UIPresent>();
 		gift.g_PresentPopup01 = VillageWindow("GiftPopup", save.transform);
 		gift.g_PresentPopupEtc = s.Get<UIPresentPopup>().gameObject;
+		MenuCloser("GiftExitBTN", gift.g_PresentPopup01, 0).g_EtcObj = gift.gameObject;  // the first gift's popup closes with the gift box
+		// the warp map that a warp stone opens: its close button ends the talk; its destinations are the village and 미궁1
+		me.g_WarpMap = VillageWindow("g_WarpMap", me.transform);
+		MenuCloser("WarpMapExitBTN", me.g_WarpMap, 1);
+		foreach (int i in new[] { 1, 201 }) s.Add<WarpMapBTN>(s.Make("WarpMapBTN", me.g_WarpMap.transform)).Index = i;
 	}
 
 	static partial void VillageScene(Scene s, string level) {
 		if (level == "Field01") VillageGate(s, 1, new Vector3(60, 0, -25));  // the way back to the village
+		if (level == "Dungeon01") VillageWarp(s, new Vector3(138, 0, -21));  // the maze's warp stone, where a warp puts the player
 		if (level != "Village01") return;
 		// house 3 within BuildManager's reach of the start (0,0,0); the others stay out of reach
 		foreach (GameObject m in s.Get<BuildGroup>().House_03) m.transform.localPosition = new Vector3(0, 0, 12);
@@ -72,14 +78,7 @@ public static partial class Scenes {
 		box.BoxIndex = box.Box_FlowIndex = 1;
 		box._tweenRotation = s.Make("Lid", box.transform, typeof(TweenRotation)).GetComponent<TweenRotation>();
 		box._tweenRotation.enabled = false;
-		// the maze's warp stone (201) within reach, tagged Warp on layer 13; its float tween starts when it is activated
-		WarpManager warp = VillageNode(s, "WarpStone", "Warp", null, typeof(WarpManager)).GetComponent<WarpManager>();
-		warp.transform.localPosition = new Vector3(-6, 0, -8);
-		warp.WarpIndex = 201;
-		warp._tweenPosition = s.Make("Stone", warp.transform, typeof(TweenPosition)).GetComponent<TweenPosition>();
-		warp._tweenPosition.style = UITweener.Style.PingPong;
-		warp._tweenPosition.to = new Vector3(0, 1, 0);
-		warp._tweenPosition.enabled = false;
+		VillageWarp(s, new Vector3(-6, 0, -8));  // within reach of the start
 		// the gates to Field01 and to the canyon (Field51)
 		VillageGate(s, 101, new Vector3(0, 0, -30));
 		VillageGate(s, 151, new Vector3(-30, 0, -30));
@@ -92,6 +91,17 @@ public static partial class Scenes {
 		gate.GetComponent<BoxCollider>().isTrigger = true;
 		gate.GetComponent<BoxCollider>().size = new Vector3(4, 4, 4);
 		gate.transform.localPosition = at;
+	}
+
+	// the maze's warp stone (201), tagged Warp on layer 13; its float tween starts when it is activated
+	static void VillageWarp(Scene s, Vector3 at) {
+		WarpManager warp = VillageNode(s, "WarpStone", "Warp", null, typeof(WarpManager)).GetComponent<WarpManager>();
+		warp.transform.localPosition = at;
+		warp.WarpIndex = 201;
+		warp._tweenPosition = s.Make("Stone", warp.transform, typeof(TweenPosition)).GetComponent<TweenPosition>();
+		warp._tweenPosition.style = UITweener.Style.PingPong;
+		warp._tweenPosition.to = new Vector3(0, 1, 0);
+		warp._tweenPosition.enabled = false;
 	}
 
 	// a pool of n objects: drops of item (thrown out, picked up by the player's big collider, handed to the ItemManager), or for item 0 labels with a thumbnail

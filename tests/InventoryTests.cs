@@ -36,6 +36,7 @@ public class InventoryTests {
 		host.Do("click InvenWeapon1");
 		Assert.Contains("label SceneSave/lbl_Damage: 10", host.Do("click EquipBTN_Weapon"));
 		Assert.Contains("shown SceneSave/PlayerEquipManager/g_Weapon1", host.Shown);
+		Assert.Contains("shown SceneSave/Inventory/InvenPreview/g_Weapon1", host.Shown);  // the bag's preview, dressed too
 		Assert.Equal(1, PlayerWeaponManager.PLAYER_WEAPON_INDEX);
 		Assert.Contains("label SceneSave/lbl_Damage: 1", host.Do("click ClearBTN_Weapon"));
 		Assert.Equal(0, PlayerWeaponManager.PLAYER_WEAPON_INDEX);
@@ -50,7 +51,7 @@ public class InventoryTests {
 		// while gathering (a double tap on the tree with the axe) nothing changes
 		host.Do("tap Tree 2");
 		host.Do("click InvenWeapon1");
-		Assert.Contains("toast (red): 채집 중에는 할 수 없습니다", host.Do("click EquipBTN_Weapon"));
+		Assert.Single(host.Do("click EquipBTN_Weapon"), "toast (red): 채집 중에는 할 수 없습니다");  // the player's and the preview's refusal, one on the screen
 		Assert.Equal(111, PlayerWeaponManager.PLAYER_WEAPON_INDEX);
 		FishStartGauge.m_bFishingState = true;
 		host.Do("click InvenWeapon1");

@@ -90,8 +90,8 @@ public class MenuTests {
 		// through the gate to the field: the loading screen shows an NPC and a tip
 		List<string> shown = host.Do("walk Gate101");
 		Assert.Contains("level: Field01", shown);
-		Assert.Contains(shown, l => System.Array.Exists(LoadingUI.npcName, n => l == "label LoadingUI/Loading/lbl_NpcName: " + n));
-		Assert.Contains(shown, l => l.StartsWith("label LoadingUI/Loading/lbl_LoadingTip: Tip."));
+		Assert.Contains(shown, l => System.Array.Exists(LoadingUI.npcName, n => l == "label SceneSave/LoadingUI/Loading/lbl_NpcName: " + n));
+		Assert.Contains(shown, l => l.StartsWith("label SceneSave/LoadingUI/Loading/lbl_LoadingTip: Tip."));
 		shown = host.Do("key Escape");
 		Assert.Contains("shown PopupManager/UiPopup", shown);
 		Assert.Contains("label PopupManager/UiPopup/lbl_Text: 게임을 종료하시겠습니까?", shown);
@@ -133,5 +133,19 @@ public class MenuTests {
 		Assert.Contains("gold 1000, jewels 0", shown);
 		Assert.Contains("shown SceneSave/AtlasWindow/UI_AtlasFishList/RewardBack1", shown);
 		Assert.Equal(0, UI_AtlasFishList.ATLAS_FISHREWARD_01);
+	}
+
+	[Fact]
+	public void GiftBagAndQuitPopupsClose() {
+		GameHost host = Start.InVillage();
+		host.Do("click UIPresent");
+		Assert.Contains("hidden SceneSave/GiftPopup", host.Do("click GiftExitBTN"));
+		host.Do("click BagBTN");
+		Assert.Contains("hidden SceneSave/Inventory", host.Do("click Button_exitINVEN"));
+		Assert.Contains("shown SceneSave/ExitPopup", host.Do("key Escape"));
+		Assert.Contains("hidden SceneSave/ExitPopup", host.Do("click ExitCancelBTN"));
+		host.Do("key Escape");
+		host.Do("click GameBTN 999");
+		Assert.True(Application.isQuitting);
 	}
 }

@@ -192,4 +192,13 @@ public class QuestTests {
 		// the quest log's help button opens it again for the quest
 		Assert.Contains("shown SceneSave/GatherHelp0", Do(host, "click QuestLogBTN", "click UI_QuestList 7", "click QuestLisTutoBTN"));
 	}
+
+	[Fact]
+	public void ANewQuestLightsTheMenusBadge() {
+		GameHost host = Start.InVillage();
+		string next = string.Concat(System.Linq.Enumerable.Repeat("|click QuestTalkNext", 7));
+		Do(host, ("tap NPC01 2|click NPCQuestBTN" + next).Split('|'));
+		Assert.Contains("shown SceneSave/MenuNew", Do(host, ("tap NPC12 2|click NPCQuestBTN" + next).Split('|')));  // the guard's hunt, taken
+		Assert.Contains("hidden SceneSave/MenuNew", host.Do("click GameBTN 10"));
+	}
 }

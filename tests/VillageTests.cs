@@ -132,9 +132,25 @@ public class VillageTests {
 		Assert.Contains("toast (red): 27살부터 가능합니다", host.Do("walk Gate151"));
 		List<string> shown = host.Do("walk Gate101");
 		Assert.Contains("level: Field01", shown);
-		Assert.True(LoadingUI.Instance.g_Loading.activeSelf);
+		Assert.False(LoadingUI.Instance.g_Loading.activeSelf);  // the loading screen went with the village
 		Assert.Contains("level: Village01", host.Do("walk Gate1"));
 		host.Do("wait 1");
 		Assert.Equal(new Vector3(6, 0, 88), MyCharacter.m_myCharacter.transform.position);
+	}
+
+	[Fact]
+	public void WarpToTheMazeAndBack() {
+		GameHost host = Start.InVillage();
+		host.Do("tap WarpStone");
+		host.Do("wait 1");
+		host.Do("tap WarpStone");
+		Assert.Contains("hidden SceneSave/Player/g_WarpMap", host.Do("click WarpMapExitBTN"));
+		Assert.False(NpcManager.m_bTalkState);
+		host.Do("tap WarpStone");
+		Assert.Contains("level: Dungeon01", host.Do("click WarpMapBTN 201"));
+		host.Do("wait 1");
+		Assert.Equal(new Vector3(138, 0, -27), MyCharacter.m_myCharacter.transform.position);  // at the maze's warp stone
+		host.Do("tap WarpStone");
+		Assert.Contains("level: Village01", host.Do("click WarpMapBTN 1"));
 	}
 }

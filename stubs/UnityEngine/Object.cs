@@ -26,7 +26,12 @@ namespace UnityEngine {
 
 		public static void Destroy(Object obj, float t = 0f) { if (obj != null) UnityHost.s_Doomed.Add(new KeyValuePair<Object, double>(obj, Time.s_Time + t)); }
 		public static void DestroyImmediate(Object obj) { UnityHost.Kill(obj); }
-		public static void DontDestroyOnLoad(Object target) { GameObject go = target as GameObject ?? ((Component)target).gameObject; go.m_Keep = true; }
+		// only a root object is kept across a level load; a child goes with its scene, as in Unity
+		public static void DontDestroyOnLoad(Object target) {
+			GameObject go = target as GameObject ?? ((Component)target).gameObject;
+			if (go.m_Transform.m_Parent == null) go.m_Keep = true;
+			else Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects.");
+		}
 
 		public static Object FindObjectOfType(Type type) { Object[] all = FindObjectsOfType(type); return all.Length > 0 ? all[0] : null; }
 		public static Object[] FindObjectsOfType(Type type) {
