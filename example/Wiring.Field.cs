@@ -36,6 +36,11 @@ public static partial class Scenes {
 		player._poolPlayerText = player._poolPlayerText ?? Pool(save.transform, "PlayerText", 3, typeof(UILabel));
 		UIManager ui = s.Get<UIManager>();
 		ui._poolGoldText = ui._poolGoldText ?? Pool(save.transform, "GoldText", 3, typeof(UILabel));
+		// the labels (with a thumbnail) of what the ItemManager takes from a monster's drops: its part, leather, blades, jewels, the stone, the potion, the key
+		ItemManager items = s.Get<ItemManager>();
+		ObjectPool dropText = VillagePool(s, save.transform, 0, 3);
+		foreach (System.Reflection.FieldInfo f in typeof(ItemManager).GetFields())
+			if (f.FieldType == typeof(ObjectPool) && f.GetValue(items) == null) f.SetValue(items, dropText);
 		GameObject skills = new GameObject("SkillInfoBTN");  // opens the skill panel
 		skills.transform.parent = save.transform;
 		skills.AddComponent<ShopPopup>().g_Window = s.Get<UISkillLevelInfo>().gameObject;
@@ -99,14 +104,14 @@ public static partial class Scenes {
 		MonoBehaviour m = GameObject.Find(map < 200 ? "FieldManager" + level.Substring(5) : "DungeonManager" + map).GetComponent<MonoBehaviour>();
 		Type t = m.GetType();
 		Func<string, object> get = n => t.GetField(n).GetValue(m);
-		// the hit numbers and effects over the monsters, the gold they drop (picked up through GetBowlItem), the ranged monsters' bullets
+		// the hit numbers and effects over the monsters, their drops (myEnemy says what each holds: the gold goes to GetBowlItem, the rest to
+		// the SceneSave's ItemManager, which MyCharacter holds), the ranged monsters' bullets
 		t.GetField("_poolEnemyDamageText").SetValue(m, Pool(m.transform, "EnemyDamageText", 5, typeof(UILabel), typeof(TweenPosition), typeof(TweenScale)));
 		t.GetField("_poolEnemyDamageEffect").SetValue(m, Pool(m.transform, "EnemyDamageEffect", 1));
 		GetBowlItem bowl = s.Add<GetBowlItem>(new GameObject("GetBowlItem"));
-		ObjectPool drops = Pool(m.transform, "DropItem", 3, typeof(Rigidbody), typeof(BoxCollider), typeof(GetItemObject));
+		ObjectPool drops = Pool(m.transform, "DropItem", 8, typeof(Rigidbody), typeof(BoxCollider), typeof(GetItemObject));
 		foreach (GameObject d in drops.g_Object) {
 			GetItemObject item = d.GetComponent<GetItemObject>();
-			item.ItemIndex = 1;
 			item._rigidBody = d.GetComponent<Rigidbody>();
 			(item._collider = d.GetComponent<BoxCollider>()).enabled = false;
 			item._getBowlItem = bowl;

@@ -121,12 +121,16 @@ public class FieldTests {
 		for (int i = 0; i < 4 && field.g_EnemyMiddle01.activeSelf; i++) Run(host, "touch AttackBTN", "wait 0.75");
 		Assert.False(field.g_EnemyMiddle01.activeSelf);
 		Assert.Equal(new[] { 1, 1 }, new[] { UI_QuestManager.ENEMY_QUEST_KILL_CNT, UI_QuestManager.M_ENEMY_QUEST_KILL_CNT });
+		Run(host, "wait 11.5");  // its timer (12 s) starts again at its death
+		Assert.False(field.g_EnemyMiddle01.activeSelf);
+		Run(host, "wait 1");
+		Assert.True(field.g_EnemyMiddle01.activeSelf);
 	}
 
 	// J5: the kill's gold flies from the monster into the player's pickup trigger; in a field GetBowlItem pays the level (at most 20)
-	// plus 1 or 2 and shows it over the player
+	// plus 1 or 2 and shows it over the player; beside it the monster's part goes to the ItemManager (뚜벅이's 뚜벅잎, 개굴이's 개굴이다리)
 	[Fact]
-	public void PickUpTheDroppedGold() {
+	public void PickUpTheDroppedGoldAndParts() {
 		GameHost host = Enter(101, () => { Weapon(3, 11); myPlayer.PLAYER_LEVEL = 30; });
 		Run(host, "wait 1.5");
 		List<string> shown = Run(host, "touch AttackBTN", "wait 0.5");
@@ -134,6 +138,9 @@ public class FieldTests {
 		Assert.Contains("gold 22, jewels 0", shown);
 		Assert.Equal(22, Global.MY_GOLD);
 		Assert.False(Find<ObjectPool>("DropItem").g_Object[0].activeSelf);
+		Assert.Contains("label SceneSave/Text: 뚜벅잎x1", shown);
+		Assert.Contains("label SceneSave/Text: 개굴이다리x1", Run(host, "walk Enemy12", "wait 0.5", "touch AttackBTN", "wait 0.5"));
+		Assert.Equal(new[] { 1, 1 }, new[] { PlayerEtcItemManager.GetEtcItemIndex(1), PlayerEtcItemManager.GetEtcItemIndex(2) });
 	}
 
 	// J6: Dungeon03's boss and monsters kill the player ("DM_Death", the die tutorial the first time, the popup 1.5 s later); dead, no

@@ -17,7 +17,7 @@ public class myEnemy : MonoBehaviour {
 	public int Exp;
 
 	public ObjectPool _poolDropItem;
-	public int ItemValue;
+	static int iDropCount;
 
 	int iCurrentHp;
 
@@ -81,14 +81,26 @@ public class myEnemy : MonoBehaviour {
 			_myCollider.enabled = false;
 			MyCharacter.lst_EnemyTarget.Remove(this);
 			MyCharacter.m_myCharacter._myPlayer.SetExp(Exp);
-			_poolDropItem.ObjectMake_ItemValue(transform.position, false, ItemValue);
 
 			// 처치 수 : 일반몹은 경비대장 사냥퀘스트, 정예몹과 보스(18)는 현상금사냥꾼, 보스는 현장연구원 퀘스트(25)
 			int iQuest = _enemyAI is BossAI ? 18 : (_enemyAI.EnemyIndex % 100 / 10 - 1) * 6 + _enemyAI.EnemyIndex % 10;
+
+			// 드롭 : 골드(1)와 자기 부산물(ItemManager 11~28 : 몬스터 순서대로 11 뚜벅이의 뚜벅잎 ... 35의 인큐버스심장, 보스의 서큐버스퀸영혼; 정예몹(+100)은 같은 몬스터의 것)은 항상,
+			// 등급(필드 1~3 하급, 51~53 중급, 던전 고급)의 가죽(61~63)과 칼날(65~67)은 각 30%, 잼(5) 강화석(7) 피로회복제(71)는 각 5%, 정예몹과 보스는 동열쇠(75)도 항상
+			Drop(1);
+			Drop(10 + iQuest);
+			if (Utility.bProbability(30)) Drop(60 + _enemyAI.EnemyIndex % 100 / 10);
+			if (Utility.bProbability(30)) Drop(64 + _enemyAI.EnemyIndex % 100 / 10);
+			foreach (int iItem in new[] { 5, 7, 71 })
+				if (Utility.bProbability(5)) Drop(iItem);
+
 			if (_enemyAI.EnemyIndex > 100 || iQuest == 18)
 			{
 				if (QuestTalkManager.QUEST_STATE_02 == -iQuest)
 					UI_QuestManager.M_ENEMY_QUEST_KILL_CNT++;
+				Drop(75);
+				// 필드 매니저가 필드에 들어올 때처럼 EnemyManager 타이머를 다시 건다
+				GameObject.Find("Global").SendMessage(iQuest == 18 ? "BossEnemyDelay18" : "MiddleEnemyDelay" + iQuest.ToString("00"));
 			}
 			else if (QuestTalkManager.QUEST_STATE_12 == -iQuest)
 				UI_QuestManager.ENEMY_QUEST_KILL_CNT++;
@@ -107,6 +119,17 @@ public class myEnemy : MonoBehaviour {
 
 		if (g_HpBar != null)
 			g_HpBar.fillAmount = (float)iCurrentHp / Hp;
+	}
+
+	// 드롭 하나를 풀에서 돌려가며 던진다 : 골드는 필드의 GetBowlItem이, 나머지는 SceneSave의 ItemManager가 받는다
+	void Drop(int iItemIndex)
+	{
+		GetItemObject item = _poolDropItem.g_Object[iDropCount++ % _poolDropItem.m_iObjectMaxCount].GetComponent<GetItemObject>();
+		item.ItemIndex = iItemIndex;
+		item._itemManager = iItemIndex == 1 ? null : MyCharacter.m_myCharacter._itemManager;
+		item.gameObject.SetActive(false);
+		item.gameObject.SetActive(true);
+		item.transform.position = transform.position;
 	}
 
 	void Respone()
