@@ -172,8 +172,7 @@ public class FieldTests {
 	public void KillTheBoss() {
 		GameHost host = Enter(203, () => {
 			Weapon(62, 11);
-			myInfoManager.PLAYER_STAT = 15;
-			for (int i = 0; i < 15; i++) myInfoManager.SetStatValue(1);
+			EncryptedPlayerPrefs.SetInt("PLAYER_STAT_01", 15);
 			QuestTalkManager.QUEST_STATE_02 = -18;
 		});
 		Run(host, "wait 0.5");
@@ -268,8 +267,8 @@ public class FieldTests {
 	[Fact]
 	public void StatsHpBarAndFallingOff() {
 		GameHost host = Enter(101, () => {
-			myInfoManager.PLAYER_STAT = 3;
-			foreach (int k in new[] { 1, 3, 3 }) myInfoManager.SetStatValue(k);
+			EncryptedPlayerPrefs.SetInt("PLAYER_STAT_01", 1);
+			EncryptedPlayerPrefs.SetInt("PLAYER_STAT_03", 2);
 		});
 		List<string> shown = Run(host, "wait 0.25");
 		Assert.Contains("label SceneSave/Player/lbl_HpText: 120 / 120", shown);

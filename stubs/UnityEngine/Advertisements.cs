@@ -2,7 +2,7 @@
 using System;
 
 namespace UnityEngine.Advertisements {
-	public enum ShowResult { Failed, Skipped, Finished }
+	public enum ShowResult { Failed }
 
 	public class ShowOptions {
 		public bool pause;

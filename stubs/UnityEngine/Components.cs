@@ -12,13 +12,6 @@ namespace UnityEngine {
 		public string[] exitStates = new string[0];  // the controller's states that go back to its entry state once played through
 
 		public void SetBool(string name, bool value) { m_Params[name] = value; }
-		public bool GetBool(string name) { object v; return m_Params.TryGetValue(name, out v) && (bool)v; }
-		public void SetInteger(string name, int value) { m_Params[name] = value; }
-		public int GetInteger(string name) { object v; return m_Params.TryGetValue(name, out v) ? (int)v : 0; }
-		public void SetFloat(string name, float value) { m_Params[name] = value; }
-		public float GetFloat(string name) { object v; return m_Params.TryGetValue(name, out v) ? (float)v : 0f; }
-		public void SetTrigger(string name) { m_Params[name] = true; }
-		public void ResetTrigger(string name) { m_Params.Remove(name); }
 
 		// without a normalizedTime, playing the state already playing goes on, as in Unity
 		public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity) {
@@ -27,30 +20,25 @@ namespace UnityEngine {
 			m_Since = Time.s_Time;
 			m_Offset = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime;
 		}
-		public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateName, layer, normalizedTime); }
 		// every state is taken as one second long
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) {
 			float t = m_Offset + (float)(Time.s_Time - m_Since) * speed;
 			if (t >= 1f && Array.IndexOf(exitStates, m_State) >= 0) { m_State = ""; t -= 1f; }
-			return new AnimatorStateInfo { m_Name = m_State, normalizedTime = t };
+			return new AnimatorStateInfo { m_Name = m_State };
 		}
 	}
 
 	public struct AnimatorStateInfo {
 		internal string m_Name;
-		public float normalizedTime { get; internal set; }
 		public bool IsName(string name) { return m_Name != null && (name == m_Name || name == "Base Layer." + m_Name); }
 	}
 
 	public class AudioSource : Behaviour {
 		public AudioClip clip;
-		public float volume = 1f;
 		public bool mute, loop;
-		public bool isPlaying { get; private set; }
 		public List<string> Played = new List<string>();  // names of the clips played, in order
-		public void Play() { isPlaying = true; if (clip != null) Played.Add(clip.name); }
+		public void Play() { if (clip != null) Played.Add(clip.name); }
 		public void PlayOneShot(AudioClip clip) { Played.Add(clip.name); }
-		public void Stop() { isPlaying = false; }
 	}
 
 	// a blank clip made by name

@@ -12,7 +12,6 @@ namespace UnityEngine {
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) {
 			this.name = name;
 			m_Transform = new Transform { m_GameObject = this };
@@ -68,22 +67,12 @@ namespace UnityEngine {
 			foreach (GameObject go in UnityHost.s_Objects) if (go.activeInHierarchy && go.m_Transform.PathIs(name)) return go;
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { GameObject[] a = FindGameObjectsWithTag(tag); return a.Length > 0 ? a[0] : null; }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-		public static GameObject[] FindGameObjectsWithTag(string tag) {
-			return UnityHost.s_Objects.FindAll(go => go.tag == tag && go.activeInHierarchy).ToArray();
-		}
 
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) {
 			bool any = false;
 			foreach (Component c in m_Comps.ToArray()) any |= UnityHost.Send(c, methodName, value);
 			if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) {
-			bool any = false;
-			foreach (Component c in Collect<Component>(true, false, false)) any |= UnityHost.Send(c, methodName, value);
-			if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
 		}
 	}
 }

@@ -2,9 +2,9 @@
 using System.Collections.Generic;
 
 namespace UnityEngine {
-	public enum KeyCode { None = 0, Escape = 27, A = 97, D = 100, S = 115, W = 119, RightArrow = 275, LeftArrow = 276 }
+	public enum KeyCode { Escape = 27, A = 97, D = 100, S = 115, W = 119, RightArrow = 275, LeftArrow = 276 }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began }
 
 	public struct Touch {
 		public Vector2 position;

@@ -10,18 +10,12 @@ namespace UnityEngine {
 		public GameObject gameObject { get { return m_GameObject; } }
 		public Transform transform { get { return m_GameObject.m_Transform; } }
 		public override string name { get { return m_GameObject.name; } set { m_GameObject.name = value; } }
-		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 		public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
-		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
-		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, null, options); }
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_GameObject.SendMessage(methodName, value, options); }
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_GameObject.BroadcastMessage(methodName, value, options); }
 	}
 
 	public class Behaviour : Component {
@@ -36,7 +30,6 @@ namespace UnityEngine {
 		}
 		public void CancelInvoke() { UnityHost.s_Invokes.RemoveAll(i => (object)i.m_Owner == this); }
 		public void CancelInvoke(string methodName) { UnityHost.s_Invokes.RemoveAll(i => (object)i.m_Owner == this && i.m_Name == methodName); }
-		public bool IsInvoking(string methodName) { return UnityHost.s_Invokes.Exists(i => (object)i.m_Owner == this && i.m_Name == methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return UnityHost.Run(this, routine, null); }
 		public Coroutine StartCoroutine(string methodName, object value = null) {
@@ -45,7 +38,6 @@ namespace UnityEngine {
 		public void StopCoroutine(string methodName) { UnityHost.Stop(r => (object)r.m_Owner == this && r.m_Name == methodName); }
 		public void StopCoroutine(IEnumerator routine) { UnityHost.Stop(r => (object)r.m_Owner == this && r.m_Routine == routine); }
 		public void StopCoroutine(Coroutine routine) { UnityHost.Stop(r => (object)r == routine); }
-		public void StopAllCoroutines() { UnityHost.Stop(r => (object)r.m_Owner == this); }
 	}
 
 	public class YieldInstruction { }
@@ -67,6 +59,5 @@ namespace UnityEngine {
 
 	public sealed class AsyncOperation : YieldInstruction {
 		public bool isDone { get; internal set; }
-		public float progress { get; internal set; }
 	}
 }

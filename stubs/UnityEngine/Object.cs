@@ -11,7 +11,6 @@ namespace UnityEngine {
 		internal bool m_Destroyed;
 		string m_Name = "";
 		public virtual string name { get { return m_Name; } set { m_Name = value; } }
-		public int GetInstanceID() { return m_Id; }
 		public override bool Equals(object o) { return ReferenceEquals(this, o); }
 		public override int GetHashCode() { return m_Id; }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
@@ -22,10 +21,8 @@ namespace UnityEngine {
 			return an || bn ? an && bn : ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public static implicit operator bool(Object o) { return o != null; }
 
 		public static void Destroy(Object obj, float t = 0f) { if (obj != null) UnityHost.s_Doomed.Add(new KeyValuePair<Object, double>(obj, Time.s_Time + t)); }
-		public static void DestroyImmediate(Object obj) { UnityHost.Kill(obj); }
 		public static void DontDestroyOnLoad(Object target) { GameObject go = target as GameObject ?? ((Component)target).gameObject; go.m_Keep = true; }
 
 		public static Object FindObjectOfType(Type type) { Object[] all = FindObjectsOfType(type); return all.Length > 0 ? all[0] : null; }
@@ -39,11 +36,10 @@ namespace UnityEngine {
 			return r.ToArray();
 		}
 
-		public static T Instantiate<T>(T original) where T : Object { return Clone(original, null, null); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return Clone(original, position, rotation); }
+		public static T Instantiate<T>(T original) where T : Object { return Clone(original); }
 
 		// copies the hierarchy with every field of every component; references into the original hierarchy point at the copy's counterparts
-		static T Clone<T>(T original, Vector3? position, Quaternion? rotation) where T : Object {
+		static T Clone<T>(T original) where T : Object {
 			GameObject src = original as GameObject ?? ((Component)(Object)original).gameObject;
 			var map = new Dictionary<Object, Object>();
 			GameObject copy = Shell(src, map);
@@ -54,8 +50,6 @@ namespace UnityEngine {
 							f.SetValue(kv.Value, Copy(f.GetValue(kv.Key), map));
 			copy.m_Transform.m_Parent = null;
 			copy.name = src.name + "(Clone)";
-			if (position != null) copy.m_Transform.position = position.Value;
-			if (rotation != null) copy.m_Transform.rotation = rotation.Value;
 			UnityHost.SyncTree(copy);
 			return (T)map[original];
 		}

@@ -13,23 +13,17 @@ namespace UnityEngine {
 		public Vector3 point;
 		public float distance;
 		public Collider collider { get { return m_Collider; } }
-		public Transform transform { get { return m_Collider == null ? null : m_Collider.transform; } }
-		public Rigidbody rigidbody { get { return m_Collider == null ? null : m_Collider.attachedRigidbody; } }
 	}
 
 	public struct LayerMask {
 		static Dictionary<string, int> s_Layers;
 		static int s_Next;
-		public int value;
-		public static implicit operator int(LayerMask mask) { return mask.value; }
-		public static implicit operator LayerMask(int value) { return new LayerMask { value = value }; }
 		// known names fixed, an unknown name gets the next free layer
 		public static int NameToLayer(string layerName) {
 			int l;
 			if (!s_Layers.TryGetValue(layerName, out l)) s_Layers[layerName] = l = s_Next++;
 			return l;
 		}
-		public static int GetMask(params string[] layerNames) { int m = 0; foreach (string n in layerNames) m |= 1 << NameToLayer(n); return m; }
 		internal static void Reset() {
 			s_Layers = new Dictionary<string, int> { { "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 } };
 			s_Next = 8;
@@ -144,7 +138,6 @@ namespace UnityEngine {
 	public class Collision {
 		public Collider collider { get; private set; }
 		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
 		internal Collision(Collider other) { collider = other; }
 	}
 
@@ -174,18 +167,10 @@ namespace UnityEngine {
 		internal override Vector3 Center { get { return center; } }
 		internal override Vector3 Half { get { return Vector3.one * radius; } }
 	}
-	public class CapsuleCollider : Collider {
-		public Vector3 center;
-		public float radius = 0.5f, height = 2f;
-		public int direction = 1;
-		internal override Vector3 Center { get { return center; } }
-		internal override Vector3 Half { get { Vector3 h = Vector3.one * radius; h[direction] = Math.Max(radius, height / 2f); return h; } }
-	}
 
 	[Flags]
 	public enum RigidbodyConstraints {
-		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64,
-		FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
+		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64
 	}
 
 	public class Rigidbody : Component {

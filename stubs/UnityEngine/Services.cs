@@ -8,11 +8,10 @@ using System.Text.Json;
 
 namespace UnityEngine {
 	public static class Time {
-		internal static double s_Time, s_Real;
+		internal static double s_Time;
 		public static float time { get { return (float)s_Time; } }
 		public static float deltaTime { get; internal set; }
 		public static float timeScale { get; set; } = 1f;
-		public static float realtimeSinceStartup { get { return (float)s_Real; } }
 		public static int frameCount { get; internal set; }
 	}
 
@@ -55,7 +54,7 @@ namespace UnityEngine {
 	// kept in a JSON text file: PLAYERPREFS_FILE, else under the user's local application data; written on every change
 	public static class PlayerPrefs {
 		static string s_Path;
-		internal static Dictionary<string, string> s_Data;  // key -> "i:5", "f:1.5", "s:text"
+		internal static Dictionary<string, string> s_Data;  // key -> "i:5", "s:text"
 		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { WriteIndented = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
 		public static string FilePath {
@@ -76,14 +75,9 @@ namespace UnityEngine {
 		static string Get(string key, char type) { string v; return Data.TryGetValue(key, out v) && v[0] == type ? v.Substring(2) : null; }
 
 		public static void SetInt(string key, int value) { Put(key, "i:" + value.ToString(CultureInfo.InvariantCulture)); }
-		public static void SetFloat(string key, float value) { Put(key, "f:" + value.ToString("R", CultureInfo.InvariantCulture)); }
 		public static void SetString(string key, string value) { Put(key, "s:" + value); }
 		public static int GetInt(string key, int defaultValue = 0) { string v = Get(key, 'i'); return v == null ? defaultValue : int.Parse(v, CultureInfo.InvariantCulture); }
-		public static float GetFloat(string key, float defaultValue = 0f) { string v = Get(key, 'f'); return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture); }
 		public static string GetString(string key, string defaultValue = "") { return Get(key, 's') ?? defaultValue; }
-		public static bool HasKey(string key) { return Data.ContainsKey(key); }
-		public static void DeleteKey(string key) { Data.Remove(key); Save(); }
-		public static void DeleteAll() { Data.Clear(); Save(); }
 		public static void Save() {
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(FilePath)));
 			File.WriteAllText(FilePath, JsonSerializer.Serialize(Data, s_Json));

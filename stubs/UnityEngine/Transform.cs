@@ -25,7 +25,6 @@ namespace UnityEngine {
 			get { return m_Parent == null ? m_Rot : m_Parent.rotation * m_Rot; }
 			set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale { get { return m_Parent == null ? m_Scale : Vector3.Scale(m_Parent.lossyScale, m_Scale); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
@@ -53,7 +52,6 @@ namespace UnityEngine {
 		}
 
 		public void Translate(Vector3 translation) { position += rotation * translation; }
-		public void Rotate(Vector3 eulers) { localRotation = m_Rot * Quaternion.Euler(eulers); }
 		public void LookAt(Transform target) { LookAt(target.position); }
 		public void LookAt(Vector3 worldPosition) {
 			Vector3 d = worldPosition - position;
@@ -69,7 +67,6 @@ namespace UnityEngine {
 			Vector3 v = Quaternion.Inverse(m_Rot) * (p - m_Pos);
 			return new Vector3(v.x / m_Scale.x, v.y / m_Scale.y, v.z / m_Scale.z);
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
 		// a child by name or path ("a/b"), inactive ones too
 		public Transform Find(string path) {

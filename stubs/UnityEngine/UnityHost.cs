@@ -28,7 +28,7 @@ namespace UnityEngine {
 			}
 			s_Objects.Clear(); s_Doomed.Clear(); s_Invokes.Clear(); s_Routines.Clear(); Physics.s_Pairs.Clear();
 			s_Loading = false; s_NextLevel = null; s_NextOp = null;
-			Time.s_Time = Time.s_Real = 0; Time.deltaTime = 0f; Time.frameCount = 0; Time.timeScale = 1f;
+			Time.s_Time = 0; Time.deltaTime = 0f; Time.frameCount = 0; Time.timeScale = 1f;
 			Input.Clear();
 			Screen.width = 1280; Screen.height = 720; Screen.sleepTimeout = SleepTimeout.SystemSetting;
 			QualitySettings.vSyncCount = 1;
@@ -43,7 +43,6 @@ namespace UnityEngine {
 		public static void Step(float deltaTime) {
 			Time.deltaTime = deltaTime * Time.timeScale;
 			Time.s_Time += Time.deltaTime;
-			Time.s_Real += deltaTime;
 			Time.frameCount++;
 			Input.Frame();
 			foreach (Component c in Live()) if (c.m_Live && !c.m_Started) { c.m_Started = true; Send(c, "Start"); }
@@ -65,7 +64,7 @@ namespace UnityEngine {
 				AsyncOperation op = s_NextOp;
 				s_NextLevel = null; s_NextOp = null;
 				LoadLevel(level);
-				if (op != null) { op.isDone = true; op.progress = 1f; }
+				if (op != null) op.isDone = true;
 			}
 		}
 

@@ -12,12 +12,8 @@ public class myInfoManager : MonoBehaviour {
 		get { return EncryptedPlayerPrefs.GetInt("PLAYER_STAT"); }
 	}
 
-	// _statIndex : 1 체력, 2 피로도, 3 공격력, 4 행운 에 포인트 1 을 쓴다 / 0 은 지표만 갱신
+	// 지표 갱신 : 체력, 피로도, 공격력, 행운 에 쓴 포인트를 읽는다 (게임은 0 으로만 부른다)
 	public static void SetStatValue(int _statIndex) {
-		if(_statIndex >= 1 && PLAYER_STAT >= 1) {
-			PLAYER_STAT--;
-			EncryptedPlayerPrefs.SetInt("PLAYER_STAT_0" + _statIndex, EncryptedPlayerPrefs.GetInt("PLAYER_STAT_0" + _statIndex) + 1);
-		}
 		m_iStatHP = EncryptedPlayerPrefs.GetInt("PLAYER_STAT_01");
 		m_iStatFatigue = EncryptedPlayerPrefs.GetInt("PLAYER_STAT_02");
 		m_iStatAttackDamage = EncryptedPlayerPrefs.GetInt("PLAYER_STAT_03");
