@@ -5,7 +5,7 @@ public class WaterManager : MonoBehaviour {
 	public static int m_iCurrentOceanIndex;
 	public static int m_iCurrentFishIndex;
 	public static int m_iBigFishProb_Throw;
-	public static int m_iBigFishProb_FishFood;
+	public static int m_iBigFishProb_FishFood = System.Math.Max(0, FishFoodEquipManager.FISHFOOD_SELECT - 1) * 2;  // 저장된 미끼의 대어 확률 (FishFoodEquipBTN)
 
 	// 이번에 잡힌 길이(cm), 물고기 번호별
 	static int[] m_iFishLength = new int[90];

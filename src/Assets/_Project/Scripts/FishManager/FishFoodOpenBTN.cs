@@ -11,7 +11,6 @@ public class FishFoodOpenBTN : MonoBehaviour
     void OnEnable()
     {
         int Index = FishFoodEquipManager.FISHFOOD_SELECT;
-        WaterManager.m_iBigFishProb_FishFood = (Index - 1) * 2;  // 저장된 미끼의 대어 확률 (FishFoodEquipBTN: 0/2/4/6)
         SetFood(Index);
     }
 
