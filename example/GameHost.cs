@@ -22,6 +22,7 @@ public class GameHost {
 		// each scene as built, before its scripts run, is what the report compares with
 		UnityHost.SceneBuilder = name => { Scenes.Build(name); foreach (GameObject go in UnityHost.Objects) windows[Path(go.transform)] = Visible(go); };
 		UILabel.onTextSet = OnText;
+		InAppStore.onDialog = s => Shown.Add("store: " + s);
 		UnityHost.LoadLevel("StartIntro");
 		Report();
 	}

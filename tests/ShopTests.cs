@@ -62,7 +62,7 @@ public class ShopTests {
 		Assert.Contains("hidden SceneSave/ShopBuyPopup", host.Do("click MainShopBuyBTN"));
 		host.Do("click Shop_Tap 4");
 		host.Do("click MainShopBuyPopup 101");
-		host.Do("click MainShopBuyBTN");
+		Assert.Contains("store: 거래를 완료할 수 없습니다 (com.duet.pocketworld.premium_01)", host.Do("click MainShopBuyBTN"));
 		Assert.Equal(0, Global.MY_JEWEL);
 		Assert.Equal(0, MainShopManager.BUY_STATE_PREMIUM01);
 		InAppStore.Paid = true;
