@@ -1,8 +1,7 @@
 using System;
 using UnityEngine;
 
-// Crafting and cooking: the craft window's tabs and list rows, the cooking window with the restaurant NPC that opens it,
-// and a recipe drop in the first field.
+// Crafting and cooking: the craft window's tabs and list rows, the cooking window with the restaurant NPC that opens it.
 public static partial class Scenes {
 	static partial void CraftSave(Scene s, GameObject save) {
 		// the craft window (CraftManager, open) with its four tabs; each tab shows its list (Craft_Tap.g_InventoryList[Index-1]); tab 3 has none
@@ -77,18 +76,6 @@ public static partial class Scenes {
 		if (level == "Village01") {
 			// the restaurant's NPC (NpcInfo 18), within NpcManager's reach of the player's start
 			Npc(s, 18, new Vector3(-8, 0, 6));
-		}
-		if (level == "Field01") {
-			// a recipe drop (강철도끼 제작서) where a saved game starts in this field; it goes to the field's GetBowlItem, not to an ItemManager
-			GetBowlItem bowl = s.Add<GetBowlItem>(new GameObject("GetBowlItem"));
-			GameObject drop = new GameObject("RecipeDrop");
-			GetItemObject item = drop.AddComponent<GetItemObject>();
-			item.ItemIndex = 111;
-			item._getBowlItem = bowl;
-			BoxCollider box = drop.AddComponent<BoxCollider>();
-			box.isTrigger = true;
-			box.size = new Vector3(2, 2, 2);
-			drop.transform.localPosition = new Vector3(42, 0, -6);
 		}
 	}
 }

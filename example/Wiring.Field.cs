@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 // Fields and combat: the player's fighting parts (model, weapon hitbox, attack and jump buttons, damage numbers, the revive popup),
-// the ground of every map, and in each field or dungeon its monsters with their spawn points, hit numbers and drops.
+// the ground of every map, and in each field or dungeon its monsters with their spawn points, hit numbers and drops, and the recipe its manager shows.
 public static partial class Scenes {
 	static partial void FieldSave(Scene s, GameObject save) {
 		Physics.gravity = new Vector3(0, -100, 0);  // the project's gravity: the jump (1850) and the drops' throw (35) come down within a second
@@ -76,10 +76,15 @@ public static partial class Scenes {
 	static readonly Vector3[] Starts = { new Vector3(42, 0, -6), new Vector3(0, 0, -42), new Vector3(54, 0, 6), new Vector3(12, 0, -66),
 		new Vector3(11.79f, 24, -43.71f), new Vector3(6.76f, 24, -43.13f), new Vector3(0, 0, -96), new Vector3(0, 0, -234), new Vector3(0, 0, -246) };
 
+	// a map's index as the scripts give it (1 the village, 101... the fields, 201... the dungeons), where GameStart puts the player in it, its manager
+	static int MapIndex(string level) { return level == "Village01" ? 1 : (level[0] == 'D' ? 200 : 100) + int.Parse(level.Substring(level.Length - 2)); }
+	static Vector3 MapStart(int map) { return map == 1 ? Vector3.zero : Starts[(map / 50 - 2) * 3 + map % 50 - 1]; }
+	static MonoBehaviour MapManager(int map) { return GameObject.Find(map < 200 ? "FieldManager" + (map - 100).ToString("00") : "DungeonManager" + map).GetComponent<MonoBehaviour>(); }
+
 	static partial void FieldScene(Scene s, string level) {
 		if (level.EndsWith("Intro")) return;
-		int map = level == "Village01" ? 1 : (level[0] == 'D' ? 200 : 100) + int.Parse(level.Substring(level.Length - 2));
-		Vector3 at = map == 1 ? Vector3.zero : Starts[(map / 50 - 2) * 3 + map % 50 - 1];
+		int map = MapIndex(level);
+		Vector3 at = MapStart(map);
 		// the ground under the feet (the bodies' boxes reach 0.5 down); the map ends 300 from its middle
 		GameObject ground = s.Make("Ground", null, typeof(BoxCollider));
 		ground.transform.localPosition = new Vector3(0, at.y - 5.5f, 0);
@@ -96,7 +101,7 @@ public static partial class Scenes {
 		// a monster's player and spawn point are the field's to give
 		Scene.Empty.Add("EnemyAI.t_TargetPlayer");
 		Scene.Empty.Add("EnemyAI.t_MyRespone");
-		MonoBehaviour m = GameObject.Find(map < 200 ? "FieldManager" + level.Substring(5) : "DungeonManager" + map).GetComponent<MonoBehaviour>();
+		MonoBehaviour m = MapManager(map);
 		Type t = m.GetType();
 		Func<string, object> get = n => t.GetField(n).GetValue(m);
 		// the hit numbers and effects over the monsters, the gold they drop (picked up through GetBowlItem), the ranged monsters' bullets
@@ -137,6 +142,20 @@ public static partial class Scenes {
 		}
 		// Dungeon03's boss (the succubus queen, walking as kind 35) waits where the player comes in
 		if (map == 203) (((FieldManager203)m).g_EnemyBoss = Monster(s, m.transform, 35, 3, false, drops, typeof(BossAI))).transform.localPosition = at + new Vector3(0, 0, 10);
+		// the recipe that the manager shows until it is learned (g_RodsRecipe211, g_PickaxRecipe161, g_AxeRecipe111): a pickup of that recipe for the field's
+		// GetBowlItem, off the start (beyond the player's big collider)
+		foreach (System.Reflection.FieldInfo f in t.GetFields())
+			if (f.Name.Contains("Recipe")) {
+				GameObject recipe = new GameObject(f.Name.Substring(2));
+				recipe.transform.localPosition = at + new Vector3(-10, 0, 6);
+				GetItemObject item = recipe.AddComponent<GetItemObject>();
+				item.ItemIndex = int.Parse(f.Name.Substring(f.Name.Length - 3));
+				item._getBowlItem = bowl;
+				BoxCollider box = recipe.AddComponent<BoxCollider>();
+				box.isTrigger = true;
+				box.size = new Vector3(2, 2, 2);
+				f.SetValue(m, recipe);
+			}
 	}
 
 	// a monster: its AI and hit points on one body tagged Enemy, with its hp bar (shown on a tap); kind k has 2k hp, k damage and 2k exp

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 // Quests: the NPCs' quest buttons, the talk window, the reward window, the bounty board, the field NPCs' quest window, the quest log.
@@ -86,13 +87,18 @@ public static partial class Scenes {
 	}
 
 	static partial void QuestScene(Scene s, string level) {
-		int[] ids = level == "Village01" ? new[] { 1, 2, 5, 6, 7, 11, 12, 17, 31, 32, 33, 34, 35, 36 } : level == "Field02" ? new[] { 14 } : new int[0];
-		// the NPCs, tagged as NpcManager's double tap finds them, within its reach (14) of the player's start: in the village two files east of it,
-		// clear of the player's big collider (radius 5)
-		for (int i = 0; i < ids.Length; i++) {
+		if (level.EndsWith("Intro")) return;
+		int map = MapIndex(level);
+		List<int> ids = new List<int>();
+		if (map == 1) ids.AddRange(new[] { 1, 2, 5, 6, 7, 11, 12, 17, 31, 32, 33, 34, 35, 36 });
+		else  // in a field, each NPC whose quest mark (g_NpcNNQuestNotice) its manager holds
+			foreach (System.Reflection.FieldInfo f in MapManager(map).GetType().GetFields()) if (f.Name.EndsWith("QuestNotice")) ids.Add(int.Parse(f.Name.Substring(5, 2)));
+		// the NPCs, tagged as NpcManager's double tap finds them, within its reach (14) of the player's start, clear of the player's big collider
+		// (radius 5): in the village two files east of it, in a field in a file 8 east of it
+		for (int i = 0; i < ids.Count; i++) {
 			string name = "NPC" + ids[i].ToString("00");
 			if (GameObject.Find(name) != null) continue;
-			NpcInfo npc = Npc(s, ids[i], level == "Village01" ? new Vector3(10 + i % 2 * 2, 0, i / 2 * 1.5f - 6) : new Vector3(8, 0, -38));
+			NpcInfo npc = Npc(s, ids[i], map == 1 ? new Vector3(10 + i % 2 * 2, 0, i / 2 * 1.5f - 6) : MapStart(map) + new Vector3(8, 0, 4 + 2 * i));
 			if (ids[i] >= 33) (npc._npcMove = s.Add<NpcMove>(npc.gameObject))._transform = npc.transform;  // the merchants' walk (here on the spot), which their talk stops
 		}
 	}

@@ -72,8 +72,13 @@ public static partial class Scenes {
 	}
 
 	static partial void ShopScene(Scene s, string level) {
-		// the secret shop's NPC in Field01 near the player's start, shown while Global keeps the shop there (the weapon merchant, NPC 8, is the village's)
-		if (level == "Field01") (s.Get<FieldManager01>().g_SecretShopNPC = Npc(s, 13, new Vector3(48, 0, -10)).gameObject).SetActive(false);
+		// the secret shop's NPC in each field near the player's start, shown while Global keeps the shop there (the weapon merchant, NPC 8, is the village's)
+		if (level.EndsWith("Intro") || level == "Village01") return;
+		int map = MapIndex(level);
+		MonoBehaviour m = MapManager(map);
+		GameObject npc = Npc(s, 13, MapStart(map) + new Vector3(6, 0, -4)).gameObject;
+		npc.SetActive(false);
+		m.GetType().GetField("g_SecretShopNPC").SetValue(m, npc);
 	}
 
 	static GameObject ShopWindow(string name, Transform parent) {

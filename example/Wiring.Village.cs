@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // The village: the house's talk and cost window, the gathering gauges and their drops, the gift, and in Village01 the trees and
-// rocks, a smith and a walking merchant, a treasure chest, a warp stone and two gates.
+// rocks, a smith and a walking merchant, a treasure chest and a warp stone; in every map its gates, in the fields their chests.
 public static partial class Scenes {
 	static partial void VillageSave(Scene s, GameObject save) {
 		MyCharacter me = s.Get<MyCharacter>();
@@ -35,8 +35,27 @@ public static partial class Scenes {
 	}
 
 	static partial void VillageScene(Scene s, string level) {
-		if (level == "Field01") VillageGate(s, 1, new Vector3(60, 0, -25));  // the way back to the village
-		if (level != "Village01") return;
+		if (level.EndsWith("Intro")) return;
+		int map = MapIndex(level);
+		// a gate to each map that Global.GetStartPosition joins to this one, on the ground 6 behind where a player from there arrives
+		foreach (int from in new[] { 1, 101, 102, 103, 151, 152, 153, 201, 202, 203 }) {
+			Vector3 at = Global.GetStartPosition(from, map);
+			if (at == Vector3.zero) continue;
+			at -= Quaternion.Euler(Global.GetStartRotation(from, map)) * Vector3.forward * 6;
+			VillageGate(s, from, new Vector3(at.x, MapStart(map).y, at.z));
+		}
+		if (map != 1) {
+			// the field's chests (bronze 1, silver 2, gold 3) off the start, the one that the manager shows; opened, the good one is gone until
+			// Global's reset of the field's GOODBOX_STATE (01 Field02, 02 Field03, 11 Field51, 12 Field52, 14 Field53, 21 Dungeon02, 22 Dungeon03)
+			int flow = new[] { 0, 1, 2, 11, 12, 14, 0, 21, 22 }[(map / 50 - 2) * 3 + map % 50 - 1];
+			MonoBehaviour m = MapManager(map);
+			string[] boxes = { "Bronze01", "Silver01", "Good01" };
+			for (int k = 0; k < 3; k++) {
+				System.Reflection.FieldInfo f = m.GetType().GetField("g_TreasureBox_" + boxes[k]);
+				if (f != null) f.SetValue(m, VillageChest(s, f.Name.Substring(2), k + 1, flow, MapStart(map) + new Vector3(-5, 0, -5)));
+			}
+			return;
+		}
 		// house 3 within BuildManager's reach of the start (0,0,0); the others stay out of reach
 		foreach (GameObject m in s.Get<BuildGroup>().House_03) m.transform.localPosition = new Vector3(0, 0, 12);
 		// a tree of kind 1 (감나무) and a rock of kind 1 (돌) within reach, tagged and on layer 13 as MyCharacter's double tap finds them
@@ -66,12 +85,8 @@ public static partial class Scenes {
 		move._animNpc = walker.GetComponent<Animator>();
 		move.fMoveSpeed = 1;
 		move.t_MoveTarget = new[] { VillageSpot("NpcSpot1", null, new Vector3(16, 0, -16)), VillageSpot("NpcSpot2", null, new Vector3(32, 0, -16)), VillageSpot("NpcSpot3", null, new Vector3(24, 0, -24)) };
-		// a bronze chest (box 1 of the village) within reach, tagged ITEM on layer 13, its lid's tween still
-		TresureBox box = VillageNode(s, "TresureBox", "ITEM", null, typeof(TresureBox)).GetComponent<TresureBox>();
-		box.transform.localPosition = new Vector3(0, 0, -6);
-		box.BoxIndex = box.Box_FlowIndex = 1;
-		box._tweenRotation = s.Make("Lid", box.transform, typeof(TweenRotation)).GetComponent<TweenRotation>();
-		box._tweenRotation.enabled = false;
+		// a bronze chest (box 1 of the village) within reach
+		VillageChest(s, "TresureBox", 1, 1, new Vector3(0, 0, -6));
 		// the maze's warp stone (201) within reach, tagged Warp on layer 13; its float tween starts when it is activated
 		WarpManager warp = VillageNode(s, "WarpStone", "Warp", null, typeof(WarpManager)).GetComponent<WarpManager>();
 		warp.transform.localPosition = new Vector3(-6, 0, -8);
@@ -80,9 +95,17 @@ public static partial class Scenes {
 		warp._tweenPosition.style = UITweener.Style.PingPong;
 		warp._tweenPosition.to = new Vector3(0, 1, 0);
 		warp._tweenPosition.enabled = false;
-		// the gates to Field01 and to the canyon (Field51)
-		VillageGate(s, 101, new Vector3(0, 0, -30));
-		VillageGate(s, 151, new Vector3(-30, 0, -30));
+	}
+
+	// a chest (box 1 bronze, 2 silver, 3 gold; flow: the GOODBOX_STATE that its opening sets), tagged ITEM on layer 13, its lid's tween still
+	static GameObject VillageChest(Scene s, string name, int index, int flow, Vector3 at) {
+		TresureBox box = VillageNode(s, name, "ITEM", null, typeof(TresureBox)).GetComponent<TresureBox>();
+		box.transform.localPosition = at;
+		box.BoxIndex = index;
+		box.Box_FlowIndex = flow;
+		box._tweenRotation = s.Make("Lid", box.transform, typeof(TweenRotation)).GetComponent<TweenRotation>();
+		box._tweenRotation.enabled = false;
+		return box.gameObject;
 	}
 
 	// a gate: a trigger that the player walks into

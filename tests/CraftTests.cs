@@ -96,19 +96,22 @@ public class CraftTests {
 		Assert.Contains("label SceneSave/MatNoticePopup/lbl_ItemRemainCnt: 부족한갯수 : 20", shown);
 	}
 
-	// a recipe picked up in a field is saved and shows in the craft list (CraftManager._craftManager was never set)
+	// a recipe that a field shows (Field02's 밤나무낚싯대 제작서) is picked up, saved and shown in the craft list; the field shows it no more
 	[Fact]
-	public void RecipeDropInAFieldIsLearned() {
-		Start.InVillage();
-		Global.SAVE_MAP_INDEX = 101;
-		GameHost host = new GameHost(false);
-		host.Do("wait 6");
-		host.Do("click GameStart");
-		Assert.Contains("toast (blue): [강철도끼 제작서] 획득!\n제작서는 바로 제작에 등록됩니다", host.Do("wait 0.1"));
-		Assert.Equal(1, CraftManager.WEAPON_CRAFT_111);
+	public void RecipeInAFieldIsPickedUpAndLearned() {
+		GameHost host = Start.InVillage();
+		host.Do("walk Gate101");
+		host.Do("walk Gate102");
+		host.Do("wait 0.1");
+		Assert.Contains("toast (blue): [밤나무낚싯대 제작서] 획득!\n제작서는 바로 제작에 등록됩니다", host.Do("walk RodsRecipe211"));
+		Assert.Equal(1, CraftManager.WEAPON_CRAFT_211);
 		host.Do("click Craft_Tap 1");
 		host.Do("wait 0.1");
-		Assert.Contains("label SceneSave/CraftManager/lbl_ItemName: 강철도끼", host.Do("click Weapon111"));
+		Assert.Contains("label SceneSave/CraftManager/lbl_ItemName: 밤나무낚싯대", host.Do("click Weapon211"));
+		host.Do("walk Gate101");
+		host.Do("walk Gate102");
+		host.Do("wait 0.1");
+		Assert.Null(UnityEngine.GameObject.Find("RodsRecipe211"));
 	}
 
 	[Fact]

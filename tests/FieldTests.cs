@@ -283,4 +283,33 @@ public class FieldTests {
 		Run(host, "wait 1");
 		Assert.Equal(new Vector3(42, 0, -6), MyCharacter.m_myCharacter.transform.position);
 	}
+
+	// J11: the gates join the maps as Global.GetStartPosition does: a player of 57 walks from the village to the canyon's last field and back,
+	// then to Dungeon03 and back, arriving each time where the game puts a player coming from the map left
+	[Fact]
+	public void WalkTheWorldThroughItsGates() {
+		GameHost host = Enter(1, () => myPlayer.PLAYER_LEVEL = 57);
+		Run(host, "wait 0.1");
+		int from = 1;
+		foreach (int to in new[] { 151, 152, 153, 152, 151, 1, 101, 102, 103, 201, 202, 203, 202, 201, 103, 102, 101, 1 }) {
+			Run(host, "walk Gate" + to, "wait 0.1");
+			Vector3 at = MyCharacter.m_myCharacter.transform.position, want = Global.GetStartPosition(from, to);
+			Assert.Equal(to, Global.SAVE_MAP_INDEX);
+			Assert.True(Vector3.Distance(new Vector3(at.x, 0, at.z), new Vector3(want.x, 0, want.z)) < 1f);
+			from = to;
+		}
+	}
+
+	// J12: Field02's silver chest, shown until it is opened, needs a silver key; opened, it pays, and the field shows its bronze one instead
+	[Fact]
+	public void OpenAFieldChest() {
+		GameHost host = Enter(102, () => { });
+		Assert.Contains("toast (red): 은열쇠가 없습니다", Run(host, "wait 0.1", "tap TreasureBox_Silver01"));
+		PlayerEtcItemManager.SetEtcItemIndex(142, 1);
+		Assert.Contains("label SceneSave/UIRewardItemManager/lbl_TitleName: 아이템 획득!", Run(host, "tap TreasureBox_Silver01", "wait 1"));
+		Assert.Equal(new[] { 0, 1 }, new[] { PlayerEtcItemManager.GetEtcItemIndex(142), TresureBox.GOODBOX_STATE_01 });
+		Run(host, "walk Gate101", "walk Gate102", "wait 0.1");
+		Assert.Null(GameObject.Find("TreasureBox_Silver01"));
+		Assert.NotNull(GameObject.Find("TreasureBox_Bronze01"));
+	}
 }

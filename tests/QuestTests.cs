@@ -108,6 +108,18 @@ public class QuestTests {
 		Assert.Null(GameObject.Find("NomalQuestConfirm"));  // done: the NPC has no more to say
 	}
 
+	// each field's NPCs stand in it: 분홍돼지 (21) in Field01, walked to from the village, takes 5 개굴이다리 for a bronze key
+	[Fact]
+	public void FirstFieldNpcTakesTheFrogLegs() {
+		GameHost host = NewGame(() => PlayerEtcItemManager.SetEtcItemIndex(2, 5));
+		Do(host, "walk Gate101", "wait 0.5");
+		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_QuestCondition: 개굴이다리 5/5", host.Do("tap NPC21 2"));
+		List<string> shown = Do(host, "click NomalQuestConfirm", "wait 2");
+		Assert.Contains("toast (blue): 퀘스트 완료!!", shown);
+		Assert.Contains("hidden FieldManager01/g_Npc21QuestNotice", shown);
+		Assert.Equal(new[] { 0, 1, 1 }, new[] { PlayerEtcItemManager.GetEtcItemIndex(2), NomalQuestTalk.NOMALQUEST_STATE_21, PlayerEtcItemManager.GetEtcItemIndex(141) });
+	}
+
 	[Fact]
 	public void HiddenQuestIsOfferedByCharmAcceptedAndFinishedWithTheItems() {
 		GameHost host = NewGame(() => { PlayerWearManager.SetWearIndex(203, 1); Global.SetCharmWing(203); PlayerEtcItemManager.SetEtcItemIndex(3, 5); });  // a lantern: charm 20

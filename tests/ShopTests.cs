@@ -196,4 +196,20 @@ public class ShopTests {
 		Assert.Contains("gold 0, jewels 0", host.Do("click SecretShopResetBTN"));
 		Assert.Equal(new object[] { 30, 9, 3 }, SecretShopManager.array_RandValue.ToArray());
 	}
+
+	// the shop opens in other fields too: at index 2 its NPC stands in Field02 (walked to from the village), not in Field01
+	[Fact]
+	public void SecretShopOpensInTheSecondField() {
+		GameHost host = Start.InVillage();
+		Global.fSecretShopMakeTime = 0.05f;  // Global's timer is at its end
+		Random.InitState(3);  // the shop goes to index 2
+		host.Do("wait 0.1");
+		host.Do("walk Gate101");
+		host.Do("wait 0.1");
+		Assert.Null(GameObject.Find("NPC13"));
+		host.Do("walk Gate102");
+		host.Do("wait 0.1");
+		host.Do("walk NPC13");
+		Assert.Contains("shown SceneSave/SecretShop", host.Do("tap NPC13 2"));
+	}
 }
