@@ -1,10 +1,10 @@
 using System;
 using Xunit;
 
-public class CraftTests {
+public class CraftTests : Start {
 	[Fact]
 	public void CraftsAWeaponFromAnOwnedRecipe() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAPON_CRAFT_21 = 1;
 		Assert.DoesNotContain("shown SceneSave/PlayCraftBTN/g_CraftSuccessImage", host.Do("click PlayCraftBTN"));  // nothing selected yet
 		host.Do("click Craft_Tap 1");
@@ -24,7 +24,7 @@ public class CraftTests {
 	// the element weapons need a third material (화염의돌 for 61)
 	[Fact]
 	public void ElementWeaponNeedsItsThirdMaterial() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAPON_CRAFT_61 = 1;
 		PlayerEtcItemManager.SetEtcItemIndex(127, 20);
 		RockManager.SetRockCount(4, 65);
@@ -41,7 +41,7 @@ public class CraftTests {
 
 	[Fact]
 	public void CraftsAWearItemAndCountsItsCharm() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAR_CRAFT_143 = 1;
 		PlayerEtcItemManager.SetEtcItemIndex(121, 25);
 		TreeManager.SetTreeCount(2, 30);
@@ -56,7 +56,7 @@ public class CraftTests {
 
 	[Fact]
 	public void CraftsAConsumable() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerEtcItemManager.SetEtcItemIndex(131, 1);
 		PlayerEtcItemManager.SetEtcItemIndex(1, 2);
 		host.Do("click Craft_Tap 4");
@@ -70,7 +70,7 @@ public class CraftTests {
 
 	[Fact]
 	public void RefinesThreeBladesIntoOneOfTheNextGrade() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerEtcItemManager.SetEtcItemIndex(125, 2);
 		Global.MY_GOLD = 700;
 		host.Do("click Craft_Tap 5");
@@ -83,7 +83,7 @@ public class CraftTests {
 
 	[Fact]
 	public void MaterialNoticeTellsWhereToFindItAndHowManyAreMissing() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAPON_CRAFT_21 = 1;
 		PlayerEtcItemManager.SetEtcItemIndex(125, 4);
 		host.Do("click Craft_Tap 1");
@@ -99,12 +99,8 @@ public class CraftTests {
 	// a recipe picked up in a field is saved and shows in the craft list (CraftManager._craftManager was never set)
 	[Fact]
 	public void RecipeDropInAFieldIsLearned() {
-		Start.InVillage();
-		Global.SAVE_MAP_INDEX = 101;
-		GameHost host = new GameHost(false);
-		host.Do("wait 6");
-		host.Do("click GameStart");
-		Assert.Contains("toast (blue): [강철도끼 제작서] 획득!\n제작서는 바로 제작에 등록됩니다", host.Do("wait 0.1"));
+		GameHost host = Continue(101, () => { });
+		Assert.Contains("toast (blue): [강철도끼 제작서] 획득!\n제작서는 바로 제작에 등록됩니다", host.Shown);
 		Assert.Equal(1, CraftManager.WEAPON_CRAFT_111);
 		host.Do("click Craft_Tap 1");
 		host.Do("wait 0.1");
@@ -113,7 +109,7 @@ public class CraftTests {
 
 	[Fact]
 	public void CooksADishAndRaisesTheCookingLevel() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (red): 10살부터 가능합니다", host.Do("tap NPC18 2"));
 		myPlayer.TempPlayerLevel = 10;
 		FoodManager.FOODMAKE_LEVEL = 2;
@@ -136,7 +132,7 @@ public class CraftTests {
 
 	[Fact]
 	public void BuysWaterAndSaltForCooking() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		myPlayer.TempPlayerLevel = 10;
 		host.Do("tap NPC18 2");
 		Global.MY_GOLD = 94;

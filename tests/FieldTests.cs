@@ -1,46 +1,23 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
-public class FieldTests {
-	readonly ITestOutputHelper o;
-	public FieldTests(ITestOutputHelper o) { this.o = o; }
-
-	// a saved game that continues in the given map (the title's start button loads it), set up first as the game would have it
-	static GameHost Enter(int map, Action setup) {
-		GameHost host = Start.Fresh();
-		host.Do("wait 6");
-		Global.PLAYER_NAME = "홍길동";
-		Global.SAVE_MAP_INDEX = map;
-		setup();
-		host.Do("click GameStart");
-		return host;
-	}
-
+public class FieldTests : Start {
 	// the weapon that the player owns at an upgrade level and wears
 	static void Weapon(int index, int level) {
 		PlayerWeaponManager.SetWeaponIndex(index, level);
 		PlayerWeaponManager.SetWeaponEquipIndex(index);
 	}
 
-	List<string> Run(GameHost host, params string[] lines) {
-		List<string> shown = new List<string>();
-		foreach (string l in lines) { o.WriteLine("> " + l); foreach (string s in host.Do(l)) { o.WriteLine("  " + s); shown.Add(s); } }
-		return shown;
-	}
-
-	static T Find<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 	static bool Playing(Animator a, string state) { return a.GetCurrentAnimatorStateInfo(0).IsName(state); }
 
 	// J1: the village gate loads Field01, whose manager places the player for the map it came from, saves the map, plays its music,
 	// shows the quest icon and places the 14 monsters at their spawn points; the middle monster waits for its timer (see KillMonsters)
 	[Fact]
 	public void EnterAFieldThroughTheGate() {
-		GameHost host = Start.InVillage();
-		Assert.Contains("level: Field01", Run(host, "walk Gate101"));
-		Assert.Contains("shown FieldManager01/g_Npc21QuestNotice", Run(host, "wait 0.25"));
+		GameHost host = InVillage();
+		Assert.Contains("level: Field01", Do(host, "walk Gate101"));
+		Assert.Contains("shown FieldManager01/g_Npc21QuestNotice", Do(host, "wait 0.25"));
 		Assert.Equal(new Vector3(60, 0, -5), MyCharacter.m_myCharacter.transform.position);
 		Assert.Equal(101, Global.SAVE_MAP_INDEX);
 		Assert.Equal("Silly Fun", BGM_Sound.Instance.GetComponent<AudioSource>().clip.name);
@@ -57,13 +34,14 @@ public class FieldTests {
 	// shoot bullets; a monster whose player has gone out of range leaves the attack list
 	[Fact]
 	public void BeHuntedByMonsters() {
-		GameHost host = Enter(102, () => { });
-		List<string> shown = Run(host, "wait 1.5");
+		GameHost host = Continue(102, () => { });
+		Do(host, "wait 0.5");
+		List<string> shown = host.Shown;
 		Assert.Contains("label SceneSave/Player/lbl_HpText: 99 / 110", shown);
 		Assert.Contains("label SceneSave/DamageText/DamageText0: 11", shown);
 		myEnemy melee = Assert.Single(MyCharacter.lst_EnemyTarget);
 		Assert.True(Playing(melee.GetComponent<Animator>(), "monster1Attack1"));
-		shown = Run(host, "walk Enemy14", "wait 1.5");
+		shown = Do(host, "walk Enemy14", "wait 1.5");
 		Assert.Contains("label SceneSave/DamageText/DamageText1: 12", shown);
 		Assert.DoesNotContain(melee, MyCharacter.lst_EnemyTarget);
 	}
@@ -72,24 +50,26 @@ public class FieldTests {
 	// cooldown (0.78 s for weapon 1); no swing while fishing or gathering
 	[Fact]
 	public void AttackTheNearestMonster() {
-		GameHost host = Enter(101, () => Weapon(1, 1));
-		Run(host, "wait 1.5");
+		GameHost host = Continue(101, () => Weapon(1, 1));
+		Do(host, "wait 0.5");
 		myEnemy target = Assert.Single(MyCharacter.lst_EnemyTarget);
-		Run(host, "touch AttackBTN");
+		Do(host, "touch AttackBTN");
 		Animator model = MyCharacter.m_myCharacter._playerAnim;
 		Assert.True(Playing(model, "1HAttack"));
 		Assert.Equal(target, AttackBTN.t_TargetEnemy);
 		Assert.True(Vector3.Angle(model.transform.forward, target.transform.position - model.transform.position) < 1f);
-		List<string> shown = Run(host, "touch AttackBTN", "wait 0.5");
+		List<string> shown = Do(host, "touch AttackBTN", "wait 0.5");
 		Assert.Contains("label FieldManager01/EnemyDamageText/EnemyDamageText0: 6", shown);
 		Assert.DoesNotContain(shown, l => l.Contains("EnemyDamageText1"));
-		FishStartGauge.m_bFishingState = true;
-		Assert.DoesNotContain(Run(host, "wait 0.5", "touch AttackBTN", "wait 0.5"), l => l.Contains("EnemyDamageText1"));
-		FishStartGauge.m_bFishingState = false;
-		CollectGauge.m_bCollectState = true;
-		Assert.DoesNotContain(Run(host, "touch AttackBTN", "wait 0.5"), l => l.Contains("EnemyDamageText1"));
-		CollectGauge.m_bCollectState = false;
-		Assert.Contains("label FieldManager01/EnemyDamageText/EnemyDamageText1: 6", Run(host, "touch AttackBTN", "wait 0.5"));
+		One<PlayerEquipManager>().SetWeaponEquip(201);  // the rod, cast into the pond
+		Assert.DoesNotContain(Do(host, "wait 0.5", "tap Water 2", "touch AttackBTN", "wait 0.5"), l => l.Contains("EnemyDamageText1"));
+		host.Do("click FishStartUIExitBTN");
+		One<PlayerEquipManager>().SetWeaponEquip(1);
+		Assert.Contains("label FieldManager01/EnemyDamageText/EnemyDamageText1: 6", Do(host, "touch AttackBTN", "wait 0.5"));
+		Do(host, "walk Gate1", "wait 1", "walk Tree");  // the axe at the village's tree
+		One<PlayerEquipManager>().SetWeaponEquip(101);
+		Do(host, "tap Tree 2", "click CollectBTN", "touch AttackBTN");
+		Assert.False(Playing(MyCharacter.m_myCharacter._playerAnim, "1HAttack"));
 	}
 
 	// J4: a hit of weapon 3 (upgrade 11: 32) kills a 뚜벅이 (22 hp): it leaves the attack list, gives its 22 exp (level 2, a stat point),
@@ -97,10 +77,10 @@ public class FieldTests {
 	// point 5 s later; the timer's 정예뚜벅이 (44 hp) counts for the hunter, and 뚜벅이 no longer for the soldier once he hunts 개굴이
 	[Fact]
 	public void KillMonsters() {
-		GameHost host = Enter(101, () => { Weapon(3, 11); QuestTalkManager.QUEST_STATE_12 = -1; QuestTalkManager.QUEST_STATE_02 = -1; });
-		Run(host, "wait 1.5");
+		GameHost host = Continue(101, () => { Weapon(3, 11); QuestTalkManager.QUEST_STATE_12 = -1; QuestTalkManager.QUEST_STATE_02 = -1; });
+		Do(host, "wait 0.5");
 		myEnemy tuckbug = Assert.Single(MyCharacter.lst_EnemyTarget);
-		List<string> shown = Run(host, "touch AttackBTN", "wait 0.5");
+		List<string> shown = Do(host, "touch AttackBTN", "wait 0.5");
 		Assert.Contains("label FieldManager01/EnemyDamageText/EnemyDamageText0: 32", shown);
 		Assert.Contains("label SceneSave/Player/lbl_PlayerLevel: 2살", shown);
 		Assert.Equal(myEnemy.EnemyState.DIE, tuckbug._enemyState);
@@ -110,20 +90,20 @@ public class FieldTests {
 		Assert.Equal(new[] { 1, 0 }, new[] { UI_QuestManager.ENEMY_QUEST_KILL_CNT, UI_QuestManager.M_ENEMY_QUEST_KILL_CNT });
 		Assert.Equal(1f, UISkillLevelInfo.SKILL_EXP_01);
 		FieldManager01 field = Find<FieldManager01>("FieldManager01");
-		Run(host, "wait 5");
+		Do(host, "wait 5");
 		Assert.True(tuckbug.gameObject.activeSelf);
 		Assert.Equal(myEnemy.EnemyState.IDLE, tuckbug._enemyState);
 		Assert.True(Vector3.Distance(tuckbug.GetComponent<EnemyAI>().t_MyRespone.position, tuckbug.transform.position) < 2f);  // it has just set off after the player
-		Run(host, "wait 4.5");
+		Do(host, "wait 4.5");
 		Assert.True(field.g_EnemyMiddle01.activeSelf);
 		QuestTalkManager.QUEST_STATE_12 = -2;  // the soldier's next hunt: 개굴이
-		Run(host, "walk Enemy111");
-		for (int i = 0; i < 4 && field.g_EnemyMiddle01.activeSelf; i++) Run(host, "touch AttackBTN", "wait 0.75");
+		Do(host, "walk Enemy111");
+		for (int i = 0; i < 4 && field.g_EnemyMiddle01.activeSelf; i++) Do(host, "touch AttackBTN", "wait 0.75");
 		Assert.False(field.g_EnemyMiddle01.activeSelf);
 		Assert.Equal(new[] { 1, 1 }, new[] { UI_QuestManager.ENEMY_QUEST_KILL_CNT, UI_QuestManager.M_ENEMY_QUEST_KILL_CNT });
-		Run(host, "wait 11.5");  // its timer (12 s) starts again at its death
+		Do(host, "wait 11.5");  // its timer (12 s) starts again at its death
 		Assert.False(field.g_EnemyMiddle01.activeSelf);
-		Run(host, "wait 1");
+		Do(host, "wait 1");
 		Assert.True(field.g_EnemyMiddle01.activeSelf);
 	}
 
@@ -131,15 +111,15 @@ public class FieldTests {
 	// plus 1 or 2 and shows it over the player; beside it the monster's part goes to the ItemManager (뚜벅이's 뚜벅잎, 개굴이's 개굴이다리)
 	[Fact]
 	public void PickUpTheDroppedGoldAndParts() {
-		GameHost host = Enter(101, () => { Weapon(3, 11); myPlayer.PLAYER_LEVEL = 30; });
-		Run(host, "wait 1.5");
-		List<string> shown = Run(host, "touch AttackBTN", "wait 0.5");
+		GameHost host = Continue(101, () => { Weapon(3, 11); myPlayer.PLAYER_LEVEL = 30; });
+		Do(host, "wait 0.5");
+		List<string> shown = Do(host, "touch AttackBTN", "wait 0.5");
 		Assert.Contains("label SceneSave/GoldText/GoldText0: +22", shown);
 		Assert.Contains("gold 22, jewels 0", shown);
 		Assert.Equal(22, Global.MY_GOLD);
 		Assert.False(Find<ObjectPool>("DropItem").g_Object[0].activeSelf);
 		Assert.Contains("label SceneSave/Text: 뚜벅잎x1", shown);
-		Assert.Contains("label SceneSave/Text: 개굴이다리x1", Run(host, "walk Enemy12", "wait 0.5", "touch AttackBTN", "wait 0.5"));
+		Assert.Contains("label SceneSave/Text: 개굴이다리x1", Do(host, "walk Enemy12", "wait 0.5", "touch AttackBTN", "wait 0.5"));
 		Assert.Equal(new[] { 1, 1 }, new[] { PlayerEtcItemManager.GetEtcItemIndex(1), PlayerEtcItemManager.GetEtcItemIndex(2) });
 	}
 
@@ -148,26 +128,27 @@ public class FieldTests {
 	// and after the next death goes back to the village with 2 fatigue less
 	[Fact]
 	public void DieAndComeBack() {
-		GameHost host = Enter(203, () => { });
-		List<string> shown = Run(host, "wait 3");
+		GameHost host = Continue(203, () => { });
+		Do(host, "wait 2");
+		List<string> shown = host.Shown;
 		Assert.Contains("shown SceneSave/Player/g_DieTutorial", shown);
 		Assert.Contains("shown SceneSave/Popup_DieOrRevive", shown);
 		myPlayer player = MyCharacter.m_myCharacter._myPlayer;
 		Assert.Equal(myPlayer.PlayerState.DIE, player._playerState);
 		Assert.True(Playing(MyCharacter.m_myCharacter._playerAnim, "DM_Death"));
 		Assert.Equal(1, myPlayer.FIRST_DIE_FLAG);
-		Assert.DoesNotContain(Run(host, "touch AttackBTN", "wait 1"), l => l.Contains("DamageText"));
-		Assert.Contains("toast (red): 부활주문서가 부족합니다", Run(host, "click UI_RevivePopupBTN 1"));
-		Assert.Contains("toast (red): 광고가 매진되었습니다\n나중에 시도해주세요!", Run(host, "click UI_RevivePopupBTN 2"));
+		Assert.DoesNotContain(Do(host, "touch AttackBTN", "wait 1"), l => l.Contains("DamageText"));
+		Assert.Contains("toast (red): 부활주문서가 부족합니다", Do(host, "click UI_RevivePopupBTN 1"));
+		Assert.Contains("toast (red): 광고가 매진되었습니다\n나중에 시도해주세요!", Do(host, "click UI_RevivePopupBTN 2"));
 		Assert.Equal(myPlayer.PlayerState.DIE, player._playerState);
 		PlayerUseItemManager.SetUseItemIndex(11, 2);
-		shown = Run(host, "click UI_RevivePopupBTN 1");
+		shown = Do(host, "click UI_RevivePopupBTN 1");
 		Assert.Contains("label SceneSave/Player/lbl_HpText: 110 / 110", shown);
 		Assert.Contains("hidden SceneSave/Popup_DieOrRevive", shown);
 		Assert.Equal(myPlayer.PlayerState.IDLE, player._playerState);
 		Assert.Equal(1, PlayerUseItemManager.GetUseItemIndex(11));
-		Assert.Contains("shown SceneSave/Popup_DieOrRevive", Run(host, "wait 3"));
-		Assert.Contains("level: Village01", Run(host, "click UI_RevivePopupBTN 3", "wait 0.1"));
+		Assert.Contains("shown SceneSave/Popup_DieOrRevive", Do(host, "wait 3"));
+		Assert.Contains("level: Village01", Do(host, "click UI_RevivePopupBTN 3", "wait 0.1"));
 		Assert.Equal(13f, myPlayer.PLAYER_FATIGUE);
 		Assert.Equal(Vector3.zero, MyCharacter.m_myCharacter.transform.position);
 		Assert.Equal(110f, myPlayer.fCurrentHP);
@@ -177,14 +158,13 @@ public class FieldTests {
 	// the player, with 15 stat points in hp, lives through its first blow
 	[Fact]
 	public void KillTheBoss() {
-		GameHost host = Enter(203, () => {
+		GameHost host = Continue(203, () => {
 			Weapon(62, 11);
 			EncryptedPlayerPrefs.SetInt("PLAYER_STAT_01", 15);
 			QuestTalkManager.QUEST_STATE_02 = -18;
 		});
-		Run(host, "wait 0.5");
 		GameObject boss = Find<FieldManager203>("DungeonManager203").g_EnemyBoss;
-		for (int i = 0; i < 4 && boss.activeSelf; i++) Run(host, "touch AttackBTN", "wait 0.7");
+		for (int i = 0; i < 4 && boss.activeSelf; i++) Do(host, "touch AttackBTN", "wait 0.7");
 		Assert.False(boss.activeSelf);
 		Assert.Equal(1, UI_QuestManager.M_ENEMY_QUEST_KILL_CNT);
 		Assert.Equal(1, NomalQuestTalk.NOMALQUEST_KILLCNT_25);
@@ -195,18 +175,18 @@ public class FieldTests {
 	// (the clock run a hundred times faster) the damage is back and both icons are dim
 	[Fact]
 	public void EatBuffFoods() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerUseItemManager.SetUseItemIndex(45, 1);
 		PlayerUseItemManager.SetUseItemIndex(46, 1);
-		Run(host, "click BagBTN", "click Inventory_Tap 3", "click InvenUsed45");
-		Assert.Contains("label SceneSave/lbl_Damage: 8", Run(host, "click UseBTN_UsedItem"));
-		Run(host, "click InvenUsed46", "click UseBTN_UsedItem");
-		BuffManager buffs = (BuffManager)UnityEngine.Object.FindObjectOfType(typeof(BuffManager));
+		Do(host, "click BagBTN", "click Inventory_Tap 3", "click InvenUsed45");
+		Assert.Contains("label SceneSave/lbl_Damage: 8", Do(host, "click UseBTN_UsedItem"));
+		Do(host, "click InvenUsed46", "click UseBTN_UsedItem");
+		BuffManager buffs = One<BuffManager>();
 		Assert.Equal(BuffManager.BuffIconEnableColor, buffs.sprite_BuffIcon_Damage.color);
 		Assert.Equal(BuffManager.BuffIconEnableColor, buffs.sprite_BuffIcon_AttackSpeed.color);
 		Assert.Equal(0.78f * 0.94f, PlayerInfo.GetPlayerAttackSpeed(), 4);
 		Time.timeScale = 100;
-		List<string> shown = Run(host, "wait 1.9");
+		List<string> shown = Do(host, "wait 1.9");
 		Time.timeScale = 1;
 		Assert.Contains("label SceneSave/lbl_Damage: 0", shown);
 		Assert.Equal(BuffManager.BuffIconDiableColor, buffs.sprite_BuffIcon_Damage.color);
@@ -218,28 +198,28 @@ public class FieldTests {
 	// image; a catch advances the fishing skill; the skill panel shows each skill's level and share of the next
 	[Fact]
 	public void LevelTheWoodcuttingSkill() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		UISkillLevelInfo.SKILL_EXP_01 = 9;
 		UISkillLevelInfo.SKILL_EXP_02 = 2;
-		((PlayerEquipManager)UnityEngine.Object.FindObjectOfType(typeof(PlayerEquipManager))).SetWeaponEquip(101);
-		Run(host, "wait 0.5", "tap Tree 2", "click CollectBTN");
-		Assert.Contains("toast (blue): 채집 성공!!", Run(host, "wait 5"));
+		One<PlayerEquipManager>().SetWeaponEquip(101);
+		Do(host, "wait 0.5", "tap Tree 2", "click CollectBTN");
+		Assert.Contains("toast (blue): 채집 성공!!", Do(host, "wait 5"));
 		Assert.Equal(new[] { 2, 0 }, new[] { UISkillLevelInfo.SKILL_LEVEL_02, (int)UISkillLevelInfo.SKILL_EXP_02 });
 		UISprite levelUp = MyCharacter.m_myCharacter._myPlayer.sprite_SkillLevelUpImage;
 		Assert.True(levelUp.gameObject.activeSelf);
 		Assert.Equal("level_up_skill04", levelUp.spriteName);
 		// a catch advances the fishing skill
-		((PlayerEquipManager)UnityEngine.Object.FindObjectOfType(typeof(PlayerEquipManager))).SetWeaponEquip(201);
-		Run(host, "wait 0.5", "tap Water 2");
-		while (Mathf.Abs(((FishStartGauge)UnityEngine.Object.FindObjectOfType(typeof(FishStartGauge))).t_Gauge.localPosition.x) >= 5.5f) host.Do("wait 0.025");
+		One<PlayerEquipManager>().SetWeaponEquip(201);
+		Do(host, "wait 0.5", "tap Water 2");
+		while (Mathf.Abs(One<FishStartGauge>().t_Gauge.localPosition.x) >= 5.5f) host.Do("wait 0.025");
 		host.Do("click FishStartBTN");
 		while (FishStartGauge.m_bFishingState) {  // the fight: the fish held in the middle with the arrow keys
-			FishGaugeUI fight = (FishGaugeUI)UnityEngine.Object.FindObjectOfType(typeof(FishGaugeUI));
+			FishGaugeUI fight = One<FishGaugeUI>();
 			float x = fight == null ? 0 : fight.t_Fish.localPosition.x;
 			host.Do(x > 8 ? "key LeftArrow 0.1" : x < -8 ? "key RightArrow 0.1" : "wait 0.025");
 		}
 		Assert.Equal(1f, UISkillLevelInfo.SKILL_EXP_04);
-		List<string> shown = Run(host, "click SkillInfoBTN");
+		List<string> shown = Do(host, "click SkillInfoBTN");
 		Assert.Contains("label SceneSave/UISkillLevelInfo/lbl_Level0: Lv.1", shown);
 		Assert.Contains("label SceneSave/UISkillLevelInfo/lbl_expText0: 69%", shown);
 		Assert.Contains("label SceneSave/UISkillLevelInfo/lbl_Level1: Lv.2", shown);
@@ -251,42 +231,41 @@ public class FieldTests {
 	// the ground bounces its spring; no jump while gathering or fishing (a toast each)
 	[Fact]
 	public void JumpAndBounce() {
-		GameHost host = Enter(101, () => { });
-		Assert.Contains("hidden SceneSave/Player/g_Shadow", Run(host, "touch JumpBTN", "wait 0.1"));
+		GameHost host = Continue(101, () => { });
+		Assert.Contains("hidden SceneSave/Player/g_Shadow", Do(host, "touch JumpBTN", "wait 0.1"));
 		Assert.True(Playing(MyCharacter.m_myCharacter._playerAnim, "jump"));
 		Assert.True(MyCharacter.m_myCharacter.transform.position.y > 1f);
-		Assert.Contains("shown SceneSave/Player/g_Shadow", Run(host, "wait 0.5"));
+		Assert.Contains("shown SceneSave/Player/g_Shadow", Do(host, "wait 0.5"));
 		Assert.Contains("foot4", Sound_Effect_Third.Instance.GetComponent<AudioSource>().Played);
 		TweenScale spring = Find<TweenScale>("BangBang");
 		Assert.False(spring.enabled);
-		Run(host, "walk BangBang");
+		Do(host, "walk BangBang");
 		Assert.True(spring.enabled);
-		CollectGauge.m_bCollectState = true;
-		Assert.Contains("toast (red): 채집 중에는 할 수 없습니다", Run(host, "touch JumpBTN"));
-		CollectGauge.m_bCollectState = false;
-		FishStartGauge.m_bFishingState = true;
-		Assert.Contains("toast (red): 낚시 중에는 할 수 없습니다", Run(host, "touch JumpBTN"));
-		Assert.DoesNotContain("hidden SceneSave/Player/g_Shadow", Run(host, "wait 0.1"));
+		One<PlayerEquipManager>().SetWeaponEquip(201);  // the rod, cast into the pond
+		Assert.Contains("toast (red): 낚시 중에는 할 수 없습니다", Do(host, "wait 0.5", "tap Water 2", "touch JumpBTN"));
+		Assert.DoesNotContain("hidden SceneSave/Player/g_Shadow", Do(host, "wait 0.1"));
+		Do(host, "click FishStartUIExitBTN", "walk Gate1", "wait 1", "walk Tree");  // the axe at the village's tree
+		One<PlayerEquipManager>().SetWeaponEquip(101);
+		Assert.Contains("toast (red): 채집 중에는 할 수 없습니다", Do(host, "tap Tree 2", "click CollectBTN", "touch JumpBTN"));
 	}
 
 	// J10: the hp and damage shown count the player's stat points (10 hp and 1 damage each); a tap on a monster shows its hp bar;
 	// falling off the map's edge puts the player back at Field01's place
 	[Fact]
 	public void StatsHpBarAndFallingOff() {
-		GameHost host = Enter(101, () => {
+		GameHost host = Continue(101, () => {
 			EncryptedPlayerPrefs.SetInt("PLAYER_STAT_01", 1);
 			EncryptedPlayerPrefs.SetInt("PLAYER_STAT_03", 2);
 		});
-		List<string> shown = Run(host, "wait 0.25");
-		Assert.Contains("label SceneSave/Player/lbl_HpText: 120 / 120", shown);
-		Assert.Equal("2", ((CommonInfo)UnityEngine.Object.FindObjectOfType(typeof(CommonInfo))).lbl_Damage.text);
+		Assert.Contains("label SceneSave/Player/lbl_HpText: 120 / 120", host.Shown);
+		Assert.Equal("2", One<CommonInfo>().lbl_Damage.text);
 		myEnemy monster = Find<myEnemy>("Enemy11");
 		Assert.False(monster.g_HpBar.gameObject.activeSelf);
-		Run(host, "tap Enemy11");
+		Do(host, "tap Enemy11");
 		Assert.True(monster.g_HpBar.gameObject.activeSelf);
-		Run(host, "walk Cliff", "wait 1");
+		Do(host, "walk Cliff", "wait 1");
 		Assert.True(MyCharacter.m_myCharacter.transform.position.y < -5f);
-		Run(host, "wait 1");
+		Do(host, "wait 1");
 		Assert.Equal(new Vector3(42, 0, -6), MyCharacter.m_myCharacter.transform.position);
 	}
 }

@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class FishingTests {
-	static T Find<T>() where T : Object { return (T)Object.FindObjectOfType(typeof(T)); }
-
+public class FishingTests : Start {
 	// a village start with the rod (201) equipped through the player's equip path, and a seeded Random
 	static GameHost WithRod() {
-		GameHost host = Start.InVillage();
-		Find<PlayerEquipManager>().SetWeaponEquip(201);
+		GameHost host = InVillage();
+		One<PlayerEquipManager>().SetWeaponEquip(201);
 		host.Do("wait 0.5");
 		Random.InitState(7);
 		return host;
@@ -16,16 +14,16 @@ public class FishingTests {
 
 	// throw when the gauge's arrow is min..max from the middle, then wait for the bite that opens the fight
 	static List<string> ThrowToBite(GameHost host, float min, float max) {
-		for (float x; (x = Mathf.Abs(Find<FishStartGauge>().t_Gauge.localPosition.x)) < min || x >= max; ) host.Do("wait 0.025");
+		for (float x; (x = Mathf.Abs(One<FishStartGauge>().t_Gauge.localPosition.x)) < min || x >= max; ) host.Do("wait 0.025");
 		List<string> shown = host.Do("click FishStartBTN");
-		while (Find<FishGaugeUI>() == null) shown.AddRange(host.Do("wait 0.25"));
+		while (One<FishGaugeUI>() == null) shown.AddRange(host.Do("wait 0.25"));
 		return shown;
 	}
 
 	// hold the fish in the middle with the player's left and right input for a tenth of a second (none: let it swim) until the fight ends
 	static List<string> Fight(GameHost host, string left, string right) {
 		List<string> shown = new List<string>();
-		for (FishGaugeUI fight; (fight = Find<FishGaugeUI>()) != null; ) {
+		for (FishGaugeUI fight; (fight = One<FishGaugeUI>()) != null; ) {
 			float x = fight.t_Fish.localPosition.x;
 			shown.AddRange(host.Do(left == null ? "wait 0.25" : x > 8 ? left + " 0.1" : x < -8 ? right + " 0.1" : "wait 0.025"));
 		}
@@ -76,9 +74,9 @@ public class FishingTests {
 
 	[Fact]
 	public void FishingMistakesExitAndLostFight() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (red): 낚싯대를 착용해야합니다", host.Do("tap Water 2"));
-		Find<PlayerEquipManager>().SetWeaponEquip(201);
+		One<PlayerEquipManager>().SetWeaponEquip(201);
 		UIFishFoodManager.FISH_FOOD_COUNT_01 = 0;
 		host.Do("wait 0.5");
 		Assert.Contains("toast (red): 장착된 미끼가 부족합니다\n부족하면 생선장수에게 구매하세요", host.Do("tap Water 2"));
@@ -87,7 +85,7 @@ public class FishingTests {
 		host.Do("wait 0.5");
 		Assert.Contains("toast (red): 피로도가 부족합니다", host.Do("tap Water 2"));
 		Assert.Equal(2, UIFishFoodManager.FISH_FOOD_COUNT_01);
-		Assert.Null(Find<FishStartGauge>());
+		Assert.Null(One<FishStartGauge>());
 
 		// leaving before the throw closes the window and ends the fishing; the bait stays spent
 		MyCharacter.m_myCharacter._myPlayer.SetFatigue(15f);
@@ -95,7 +93,7 @@ public class FishingTests {
 		host.Do("tap Water 2");
 		Assert.True(FishStartGauge.m_bFishingState);
 		host.Do("click FishStartUIExitBTN");
-		Assert.Null(Find<FishStartGauge>());
+		Assert.Null(One<FishStartGauge>());
 		Assert.False(FishStartGauge.m_bFishingState);
 		Assert.Equal(1, UIFishFoodManager.FISH_FOOD_COUNT_01);
 
@@ -114,7 +112,7 @@ public class FishingTests {
 
 	[Fact]
 	public void BuyBait() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Global.MY_GOLD = 100;
 		List<string> shown = host.Do("click FishFoodBuyBTN 1");
 		Assert.Contains("toast (green): 떡밥을 구매하였습니다! (11)", shown);
@@ -129,7 +127,7 @@ public class FishingTests {
 	// the other baits at their prices: a gold short is refused, the price buys one
 	[Fact]
 	public void BaitPrices() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		int[] price = { 0, 20, 170, 950, 5500 };
 		string[] name = { "", "떡밥을", "지렁이를", "새우를", "오징어를" };
 		for (int i = 2; i <= 4; i++) {
@@ -145,8 +143,8 @@ public class FishingTests {
 
 	[Fact]
 	public void EquipBait() {
-		GameHost host = Start.InVillage();
-		Find<PlayerEquipManager>().SetWeaponEquip(201);
+		GameHost host = InVillage();
+		One<PlayerEquipManager>().SetWeaponEquip(201);
 		UIFishFoodManager.FISH_FOOD_COUNT_03 = 2;
 		host.Do("wait 0.5");
 		Assert.Contains("label SceneSave/FishFoodEquipManager/lbl_FoodCount2: 2", host.Do("click FishFoodOpenBTN"));
@@ -162,10 +160,7 @@ public class FishingTests {
 		Assert.Equal(6, WaterManager.m_iBigFishProb_FishFood);
 
 		// the next start keeps the equipped bait's big-fish bonus
-		host = new GameHost(false);
-		host.Do("wait 6");
-		host.Do("click GameStart");
-		host.Do("wait 1");
+		host = Again();
 		Assert.Equal(6, WaterManager.m_iBigFishProb_FishFood);
 	}
 }

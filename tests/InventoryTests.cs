@@ -3,20 +3,20 @@ using System.Collections.Generic;
 using Xunit;
 
 // The inventory's jobs, each from a new save in the village through the bag button.
-public class InventoryTests {
+public class InventoryTests : Start {
 	const string Panel = "label SceneSave/Inventory/UI_Inventory/";
 
 	[Fact]
 	public void BrowseTheInventory() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerWeaponManager.SetWeaponIndex(1, 3);
 		PlayerWearManager.SetWearIndex(21, 2);
 		PlayerUseItemManager.SetUseItemIndex(2, 3);
 		PlayerEtcItemManager.SetEtcItemIndex(131, 2);
 		FishManager.SetFishCount(3, 1);
 		// a harvest of the tree (감나무, 51) with the axe
-		((PlayerEquipManager)UnityEngine.Object.FindObjectOfType(typeof(PlayerEquipManager))).SetWeaponEquip(101);
-		foreach (string line in new[] { "wait 1", "tap Tree 2", "click CollectBTN", "wait 5", "walk Tree" }) host.Do(line);
+		One<PlayerEquipManager>().SetWeaponEquip(101);
+		Do(host, "wait 1", "tap Tree 2", "click CollectBTN", "wait 5", "walk Tree");
 		Assert.Contains("shown SceneSave/Inventory", host.Do("click BagBTN"));
 		Assert.Contains(Panel + "lbl_ItemWeaponValue01: 공격력 +10", host.Do("click InvenWeapon1"));
 		Assert.Contains(Panel + "lbl_ItemName: 낡은대검 +2", host.Shown);
@@ -37,7 +37,7 @@ public class InventoryTests {
 
 	[Fact]
 	public void EquipAWeaponAToolOrARod() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerWeaponManager.SetWeaponIndex(1, 3);
 		PlayerWeaponManager.SetWeaponIndex(111, 1);
 		PlayerWeaponManager.SetWeaponIndex(211, 1);
@@ -62,14 +62,14 @@ public class InventoryTests {
 		host.Do("click InvenWeapon1");
 		Assert.Single(host.Do("click EquipBTN_Weapon"), "toast (red): 채집 중에는 할 수 없습니다");  // the player's and the preview's refusal, one on the screen
 		Assert.Equal(111, PlayerWeaponManager.PLAYER_WEAPON_INDEX);
-		FishStartGauge.m_bFishingState = true;
-		host.Do("click InvenWeapon1");
+		// nor while fishing (a double tap on the sea with the rod)
+		Do(host, "click CollectCancelBTN", "click InvenWeapon211", "click EquipBTN_Weapon", "wait 0.5", "tap Water 2", "click InvenWeapon1");
 		Assert.Contains("toast (red): 낚시 중에는 할 수 없습니다", host.Do("click EquipBTN_Weapon"));
 	}
 
 	[Fact]
 	public void EquipWearInItsSlots() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerWearManager.SetWearIndex(21, 2);
 		PlayerWearManager.SetWearIndex(106, 1);
 		PlayerWearManager.SetWearIndex(222, 1);
@@ -93,14 +93,15 @@ public class InventoryTests {
 		host.Do("click InvenWear21");
 		Assert.Contains("label SceneSave/lbl_Defence: 0", host.Do("click ClearBTN_Wear"));
 		Assert.Equal(0, PlayerWearManager.GetWearEquipIndex());
-		CollectGauge.m_bCollectState = true;
+		One<PlayerEquipManager>().SetWeaponEquip(101);
+		host.Do("tap Tree 2");  // the axe's double tap on the tree
 		Assert.Contains("toast (red): 채집 중에는 할 수 없습니다", host.Do("click EquipBTN_Wear"));
 		Assert.Equal(0, PlayerWearManager.GetWearEquipIndex());
 	}
 
 	[Fact]
 	public void UseAConsumable() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerUseItemManager.SetUseItemIndex(2, 3);
 		PlayerUseItemManager.SetUseItemIndex(11, 1);
 		PlayerUseItemManager.SetUseItemIndex(45, 1);
@@ -138,7 +139,7 @@ public class InventoryTests {
 
 	[Fact]
 	public void PutItemsOnQuickSlotsAndUseThem() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerUseItemManager.SetUseItemIndex(1, 3);
 		PlayerUseItemManager.SetUseItemIndex(15, 1);
 		PlayerWeaponManager.SetWeaponIndex(1, 1);
@@ -163,20 +164,16 @@ public class InventoryTests {
 		host.Do("click InvenQuickSlotBTN");
 		host.Do("click InvenUsed15");
 		host.Do("click QuickSlotBTN 4");
-		FishStartGauge.m_bFishingState = true;
-		Assert.Contains("toast (red): 낚시 중에는 할 수 없습니다", host.Do("click QuickUsed15"));
+		One<PlayerEquipManager>().SetWeaponEquip(201);  // the rod's double tap on the sea
+		Assert.Contains("toast (red): 낚시 중에는 할 수 없습니다", Do(host, "wait 0.5", "tap Water 2", "click QuickUsed15"));
 		Assert.Equal(1, PlayerUseItemManager.GetUseItemIndex(15));
-		FishStartGauge.m_bFishingState = false;
-		host.Do("click InvenUsed1");
+		Do(host, "click FishStartUIExitBTN", "click InvenUsed1");
 		// a use in the inventory updates the slot and leaves the weapon's slot
 		MyCharacter.m_myCharacter._myPlayer.SetDamage(62);
 		Assert.Contains("label SceneSave/QuickSlotManager/t_QuickSlot1/QuickUsed1/lbl_ItemCnt: 2", host.Do("click UseBTN_UsedItem"));
 		Assert.Equal("a1", QuickSlotManager.QUICKSLOT_01);
 		// the slots come back on the next start; the last one used empties its slot
-		host = new GameHost(false);
-		host.Do("wait 6");
-		host.Do("click GameStart");
-		host.Do("wait 0.1");
+		host = Again();
 		Assert.Contains("label SceneSave/QuickSlotManager/t_QuickSlot1/QuickUsed1/lbl_ItemCnt: 1", host.Do("click QuickUsed1"));
 		host.Do("click QuickUsed1");
 		Assert.Equal(0, PlayerUseItemManager.GetUseItemIndex(1));
@@ -186,7 +183,7 @@ public class InventoryTests {
 
 	[Fact]
 	public void UpgradeAWeaponOrWear() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerWeaponManager.SetWeaponIndex(1, 1);
 		PlayerWearManager.SetWearIndex(21, 1);
 		PlayerEtcItemManager.SetEtcItemIndex(140, 5);
@@ -230,7 +227,7 @@ public class InventoryTests {
 
 	[Fact]
 	public void UpgradeTheFatigueRune() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerEtcItemManager.SetEtcItemIndex(145, 1);
 		Global.MY_JEWEL = 30;
 		host.Do("click BagBTN");

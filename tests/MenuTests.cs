@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class MenuTests {
+public class MenuTests : Start {
 	static bool Muted<T>(T player) where T : Component { return player.GetComponent<AudioSource>().mute; }
 
 	[Fact]
 	public void MenuSlidesOpenAndShutAndItsButtonsWork() {
-		GameHost host = Start.InVillage();
-		UISprite tint = GameObject.Find("GameBTN").GetComponent<UISprite>();
+		GameHost host = InVillage();
+		UISprite tint = Find<UISprite>("GameBTN");
 		Assert.Contains("shown SceneSave/MenuWindow", host.Do("click GameBTN 10"));
 		Assert.Equal(0.42f, tint.color.r);
 		host.Do("click GameBTN 10");
@@ -28,7 +28,7 @@ public class MenuTests {
 
 	[Fact]
 	public void OptionsSwitchSoundAndJoystickAndANewStartAppliesThem() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		host.Do("click GameBTN 10");
 		// a new save has no camera choice yet: the first of each is shown (it threw before)
 		List<string> shown = host.Do("click OptionBTN");
@@ -38,17 +38,14 @@ public class MenuTests {
 		Assert.Contains("shown SceneSave/OptionManager/g_SFX_OFF", host.Do("click GameBTN 52"));
 		Assert.Contains("shown SceneSave/OptionManager/g_JPAD_ON", host.Do("click GameBTN 55"));
 		Assert.True(Muted(BGM_Sound.Instance) && Muted(Sound_Effect_Eight.Instance));
-		Assert.False(GameObject.Find("Joystick").GetComponent<CNJoystick>().SnapsToFinger);
+		Assert.False(Find<CNJoystick>("Joystick").SnapsToFinger);
 		Assert.Contains("shown SceneSave/OptionManager/ZoomOn2", host.Do("click CameraBTN2"));
 		Assert.Contains("shown SceneSave/OptionManager/RotateOn3", host.Do("click CameraBTN13"));
 		Assert.Equal(new[] { 1, 1, 1, 2, 3 }, new[] { Global.BGM_CHK, Global.SFX_CHK, Global.JOYPAD_LOCK, OptionDetailBTN.CAMERA_ZOOMIN_STATE, OptionDetailBTN.CAMERA_ROTATE_STATE });
 
-		host = new GameHost(false);
-		host.Do("wait 6");
+		host = Again();
 		Assert.True(Muted(BGM_Sound.Instance) && Muted(Sound_Effect.Instance) && Muted(Sound_Effect_Six.Instance));
-		host.Do("click GameStart");
-		host.Do("wait 1");
-		Assert.False(GameObject.Find("Joystick").GetComponent<CNJoystick>().SnapsToFinger);
+		Assert.False(Find<CNJoystick>("Joystick").SnapsToFinger);
 		host.Do("click GameBTN 10");
 		shown = host.Do("click OptionBTN");
 		Assert.Contains("shown SceneSave/OptionManager/ZoomOn2", shown);
@@ -60,7 +57,7 @@ public class MenuTests {
 
 	[Fact]
 	public void CouponGivesItsJewelsOnce() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		host.Do("click GameBTN 10");
 		host.Do("click CouponBTN");
 		Assert.Contains("toast (red): 없는 쿠폰번호 입니다", host.Do("click CouponManager"));  // the field's "Coupon Number"
@@ -80,7 +77,7 @@ public class MenuTests {
 
 	[Fact]
 	public void WindowsCloseTheLoadingScreenShowsAndTheBackKeyQuits() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("shown SceneSave/NpcManager/g_FishNPCTalkBTN", host.Do("tap NPC05 2"));
 		Assert.True(NpcManager.m_bTalkState);
 		Assert.Contains("hidden SceneSave/NpcManager/g_FishNPCTalkBTN", host.Do("click TalkExitBTN"));
@@ -101,7 +98,7 @@ public class MenuTests {
 
 	[Fact]
 	public void DictionaryTabsSwitch() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		host.Do("click GameBTN 10");
 		Assert.Contains("shown SceneSave/DictionaryManager/g_DirList0", host.Do("click DictionaryOpenBTN"));
 		List<string> shown = host.Do("click DictionaryBTN 3");
@@ -112,7 +109,7 @@ public class MenuTests {
 
 	[Fact]
 	public void AtlasUncoversWhatWasFoundAndPaysAFishRecordOnce() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		UI_AtlasCollectList.SetAtlasTreeState(1, 1);  // as the first harvest of tree 1 does
 		PlayerEtcItemManager.SetEtcItemIndex(151, 1);  // a red candy gained (from a chest or the secret shop)
 		FishManager.SetFishLength(1, 12);  // a new 12 cm record of fish 1, which arms its reward
@@ -137,7 +134,7 @@ public class MenuTests {
 
 	[Fact]
 	public void GiftBagAndQuitPopupsClose() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		host.Do("click UIPresent");
 		Assert.Contains("hidden SceneSave/GiftPopup", host.Do("click GiftExitBTN"));
 		host.Do("click BagBTN");

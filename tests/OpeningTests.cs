@@ -1,10 +1,10 @@
 using UnityEngine;
 using Xunit;
 
-public class OpeningTests {
+public class OpeningTests : Start {
 	[Fact]
 	public void FreshSaveTakesANicknameAndEntersTheVillage() {
-		GameHost host = Start.Fresh();
+		GameHost host = Fresh();
 		Assert.Contains("level: Intro", host.Do("wait 6"));
 		Assert.Equal(1, Global.SAVE_MAP_INDEX);
 		Assert.Contains("shown NickPopup", host.Do("click GameStart"));
@@ -20,8 +20,6 @@ public class OpeningTests {
 		Assert.Contains("shown SceneSave/StartTutorial/StartTutorialPage1", host.Do("wait 1"));
 
 		// a second start with the same save goes past the nickname to the village
-		host = new GameHost(false);
-		host.Do("wait 6");
-		Assert.Contains("level: Village01", host.Do("click GameStart"));
+		Assert.Contains("level: Village01", Again().Shown);
 	}
 }

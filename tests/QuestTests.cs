@@ -3,26 +3,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class QuestTests {
-	// a new game, set up as `save` leaves it (the start tutorial already seen) before the player enters the world
-	static GameHost NewGame(Action save) {
-		GameHost host = Start.Fresh();
-		host.Do("wait 6");
-		TutorialManager.STARTTUTO_FLAG = 1;
-		save();
-		Do(host, "click GameStart", "type NickNameBTN 홍길동", "click NickNameBTN", "click GameStart", "wait 1");
-		return host;
-	}
-
-	static List<string> Do(GameHost host, params string[] lines) {
-		List<string> shown = new List<string>();
-		foreach (string line in lines) shown.AddRange(host.Do(line));
-		return shown;
-	}
-
+public class QuestTests : Start {
 	[Fact]
 	public void FurnitureQuestTakesTheLogsPaysAndOpensTheFishSeller() {
-		GameHost host = NewGame(() => { QuestTalkManager.QUEST_STATE_07 = -1; TreeManager.SetTreeCount(1, 5); });
+		GameHost host = Continue(1, () => { QuestTalkManager.QUEST_STATE_07 = -1; TreeManager.SetTreeCount(1, 5); });
 		Assert.Contains("toast (red): 현재 퀘스트가 없습니다", Do(host, "tap NPC06 2", "click NPCQuestBTN"));
 		host.Do("click TalkExitBTN");
 		Assert.Contains("label SceneSave/QuestTalkManager/lbl_TalkText: 버들숲으로 나가서 감나무 10개만 채집해줘", Do(host, "tap NPC07 2", "click NPCQuestBTN"));
@@ -44,7 +28,7 @@ public class QuestTests {
 
 	[Fact]
 	public void ChiefPaysHisHouseRoundWhenAllThirteenHousesAreUpAndThenWaitsForLevel15() {
-		GameHost host = NewGame(() => {
+		GameHost host = Continue(1, () => {
 			QuestTalkManager.QUEST_STATE_01 = -2;
 			for (int h = 1; h <= 13; h++) BuildManager.SetHouseLevel(h, h == 3 ? 1 : 2);
 			RockManager.SetRockCount(1, 100); TreeManager.SetTreeCount(1, 100);
@@ -63,7 +47,7 @@ public class QuestTests {
 
 	[Fact]
 	public void BountyClaimOpensTheSoldiersHuntsWhichPayOnTheirKillCount() {
-		GameHost host = NewGame(() => { QuestTalkManager.QUEST_STATE_02 = 1; UI_QuestManager.M_ENEMY_QUEST_KILL_CNT = 2; });
+		GameHost host = Continue(1, () => { QuestTalkManager.QUEST_STATE_02 = 1; UI_QuestManager.M_ENEMY_QUEST_KILL_CNT = 2; });
 		Assert.Contains("label SceneSave/UI_WantedManager/lbl_EnemyNameCnt: 정예뚜벅이 3마리", Do(host, "tap NPC02 2", "click NPCQuestBTN"));
 		Assert.Null(GameObject.Find("UI_WantedRewardBTN"));
 		Assert.Contains("shown VillageManager01/g_NPCQuestNotice_DISABLE2", host.Do("click UI_WantedConfirm"));
@@ -92,8 +76,8 @@ public class QuestTests {
 
 	[Fact]
 	public void FieldNpcTakesTheFishWhenThereAreEnough() {
-		GameHost host = NewGame(() => { Global.SAVE_MAP_INDEX = 102; FishManager.SetFishCount(3, 4); });
-		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_QuestCondition: 붕어 4/5", host.Do("tap NPC14 2"));
+		GameHost host = Continue(102, () => FishManager.SetFishCount(3, 4));
+		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_QuestCondition: 붕어 4/5", Do(host, "tap NPC14 2"));
 		Assert.Contains("toast (red): 붕어가 부족합니다", host.Do("click NomalQuestConfirm"));
 		FishManager.SetFishCount(3, 6);  // two more caught
 		List<string> shown = host.Do("click NomalQuestConfirm");
@@ -110,8 +94,8 @@ public class QuestTests {
 
 	[Fact]
 	public void HiddenQuestIsOfferedByCharmAcceptedAndFinishedWithTheItems() {
-		GameHost host = NewGame(() => { PlayerWearManager.SetWearIndex(203, 1); Global.SetCharmWing(203); PlayerEtcItemManager.SetEtcItemIndex(3, 5); });  // a lantern: charm 20
-		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_ConfirmBTN_Text: 닫기", host.Do("tap NPC35 2"));  // 35 asks for charm 35
+		GameHost host = Continue(1, () => { PlayerWearManager.SetWearIndex(203, 1); Global.SetCharmWing(203); PlayerEtcItemManager.SetEtcItemIndex(3, 5); });  // a lantern: charm 20
+		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_ConfirmBTN_Text: 닫기", Do(host, "tap NPC35 2"));  // 35 asks for charm 35
 		host.Do("click NomalQuestConfirm");
 		Assert.Equal(0, NomalQuestTalk.HIDDENQUEST_STATE_35);
 		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_ConfirmBTN_Text: 수락", host.Do("tap NPC36 2"));
@@ -130,11 +114,11 @@ public class QuestTests {
 
 	[Fact]
 	public void ServicesHealForGoldFromLevelSixTellOfNoAdAndInviteOnce() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (blue): 회복 완료!!", Do(host, "tap NPC31 2", "click NomalQuestConfirm"));  // level 1: free
 		Assert.Equal(0, Global.MY_GOLD);
 
-		host = NewGame(() => { myPlayer.PLAYER_LEVEL = 12; Global.MY_GOLD = 250; });
+		host = Continue(1, () => { myPlayer.PLAYER_LEVEL = 12; Global.MY_GOLD = 250; });
 		MyCharacter.m_myCharacter._myPlayer.SetHp(-60);  // a monster's hits
 		List<string> shown = Do(host, "tap NPC31 2", "click NomalQuestConfirm");
 		Assert.Contains("label SceneSave/Player/lbl_HpText: " + PlayerInfo.GetPlayerHP() + " / " + PlayerInfo.GetPlayerHP(), shown);
@@ -155,7 +139,7 @@ public class QuestTests {
 
 	[Fact]
 	public void QuestLogListsTheQuestsInProgressWithTheirCountsAndRewards() {
-		GameHost host = NewGame(() => {
+		GameHost host = Continue(1, () => {
 			QuestTalkManager.QUEST_STATE_12 = -3; UI_QuestManager.ENEMY_QUEST_KILL_CNT = 10;
 			QuestTalkManager.QUEST_STATE_07 = -1; TreeManager.SetTreeCount(1, 12); QuestTalkManager.QUEST_STATE_05 = 1;
 		});
@@ -174,8 +158,8 @@ public class QuestTests {
 
 	[Fact]
 	public void SoldiersRewardTutorialCraftsAndEquipsTheFirstWeaponAndHelpPagesTurn() {
-		GameHost host = NewGame(() => { QuestTalkManager.QUEST_STATE_12 = 1; QuestTalkManager.QUEST_STATE_07 = 1; });
-		host.Do("tap NPC12 2");
+		GameHost host = Continue(1, () => { QuestTalkManager.QUEST_STATE_12 = 1; QuestTalkManager.QUEST_STATE_07 = 1; });
+		Do(host, "tap NPC12 2");
 		Assert.Contains("shown SceneSave/g_Tutorial1", Do(host, "click NPCQuestBTN", "click QuestTalkNext", "click QuestTalkNext", "click QuestTalkNext", "click QuestTalkNext", "click QuestTalkNext", "click QuestTalkNext", "click QuestTalkNext"));
 		Assert.Equal(new[] { 3, 10, 100 }, new[] { PlayerEtcItemManager.GetEtcItemIndex(125), RockManager.GetRockCount(1), Global.MY_GOLD });
 		Assert.Contains("shown SceneSave/MenuWindow", host.Do("click NextTutorial"));
@@ -195,7 +179,7 @@ public class QuestTests {
 
 	[Fact]
 	public void ANewQuestLightsTheMenusBadge() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		string next = string.Concat(System.Linq.Enumerable.Repeat("|click QuestTalkNext", 7));
 		Do(host, ("tap NPC01 2|click NPCQuestBTN" + next).Split('|'));
 		Assert.Contains("shown SceneSave/MenuNew", Do(host, ("tap NPC12 2|click NPCQuestBTN" + next).Split('|')));  // the guard's hunt, taken

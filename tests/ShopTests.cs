@@ -2,23 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class ShopTests {
-	// a new save whose last place is the first field (the secret shop's NPC stands there)
-	static GameHost InField() {
-		GameHost host = Start.Fresh();
-		host.Do("wait 6");
-		host.Do("click GameStart");
-		host.Do("type NickNameBTN 홍길동");
-		host.Do("click NickNameBTN");
-		Global.SAVE_MAP_INDEX = 101;
-		host.Do("click GameStart");
-		host.Do("wait 1");
-		return host;
-	}
-
+public class ShopTests : Start {
 	[Fact]
 	public void GoldIsBoughtWithJewels() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Global.MY_JEWEL = 99;
 		Global.MY_GOLD = 500;
 		host.Do("click ShopBTN");
@@ -35,7 +22,7 @@ public class ShopTests {
 
 	[Fact]
 	public void ConsumablesAndTheFatigueRuneAreBoughtWithJewels() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Global.MY_JEWEL = 250;
 		host.Do("click ShopBTN");
 		host.Do("click Shop_Tap 3");
@@ -56,7 +43,7 @@ public class ShopTests {
 
 	[Fact]
 	public void CashItemsAreGrantedOnlyWhenTheStorePays() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		host.Do("click ShopBTN");
 		host.Do("click MainShopBuyPopup 3");
 		Assert.Contains("hidden SceneSave/ShopBuyPopup", host.Do("click MainShopBuyBTN"));
@@ -83,7 +70,7 @@ public class ShopTests {
 
 	[Fact]
 	public void ShopTabsShowTheirPage() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("shown SceneSave/MainShop/ShopPage1", host.Do("click ShopBTN"));
 		List<string> shown = host.Do("click Shop_Tap 5");
 		Assert.Contains("hidden SceneSave/MainShop/ShopPage1", shown);
@@ -92,7 +79,7 @@ public class ShopTests {
 
 	[Fact]
 	public void WeaponShopSellsEachWeaponOnceAndMaterialsForGold() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Global.MY_GOLD = 2000;
 		host.Do("tap NPC08 2");
 		Assert.Contains("shown SceneSave/WeaponShop", host.Do("click g_WeaponShopTalkBTN"));
@@ -114,7 +101,7 @@ public class ShopTests {
 
 	[Fact]
 	public void SecretShopOpensInTheFieldAndSellsForGoldOrJewels() {
-		GameHost host = InField();
+		GameHost host = Continue(101, () => { });
 		SecretShopManager.SECRET_SHOP_SLOT = 5;
 		Global.MY_GOLD = 1000;
 		Global.MY_JEWEL = 25;
@@ -150,7 +137,7 @@ public class ShopTests {
 	// owned wear recipes (SetNotDuplicationInt) and bonus jewels bought up to their cap are not offered again; at 5 slots at most 2 good items
 	[Fact]
 	public void SecretShopOffersNoOwnedWearRecipeNorCappedJewels() {
-		GameHost host = InField();
+		GameHost host = Continue(101, () => { });
 		SecretShopManager.SECRET_SHOP_SLOT = 5;
 		foreach (int w in new[] { 22, 41, 146, 172, 202, 203 }) CraftManager.SetWearCraftState(w, 1);
 		SecretShopManager.SECRET_JEWEL_01 = 3;
@@ -175,7 +162,7 @@ public class ShopTests {
 
 	[Fact]
 	public void SecretShopRerollsAndOpensSlotsForJewels() {
-		GameHost host = InField();
+		GameHost host = Continue(101, () => { });
 		Global.m_iSecretShopMakeIndex = 1;  // Global keeps the shop in this field
 		host.Do("wait 0.05");
 		Global.MY_JEWEL = 25;

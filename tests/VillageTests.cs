@@ -3,20 +3,10 @@ using UnityEngine;
 using Xunit;
 
 // The village's jobs, each from the start through the host.
-public class VillageTests {
-	static T One<T>() where T : Object { return (T)Object.FindObjectOfType(typeof(T)); }
-
-	static GameHost Restart() {
-		GameHost host = new GameHost(false);
-		host.Do("wait 6");
-		host.Do("click GameStart");
-		host.Do("wait 1");
-		return host;
-	}
-
+public class VillageTests : Start {
 	[Fact]
 	public void EnterTheVillageWithTheStartTutorial() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("shown VillageManager01/g_NPCQuestNotice_ENABLE1", host.Shown);
 		Assert.Equal(Vector3.zero, MyCharacter.m_myCharacter.transform.position);
 		Assert.Equal(1, Global.SAVE_MAP_INDEX);
@@ -29,14 +19,14 @@ public class VillageTests {
 		// a later start counts the houses at the chief's quest's level and shows no tutorial
 		QuestTalkManager.QUEST_STATE_01 = -2;
 		BuildManager.SetHouseLevel(3, 2);
-		host = Restart();
+		host = Again();
 		Assert.Equal(1, BuildManager.HOUSE_UPGRADE_CNT);
 		Assert.DoesNotContain("shown SceneSave/StartTutorial", host.Shown);
 	}
 
 	[Fact]
 	public void UpgradeAHouse() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (red): 촌장퀘스트를 선행해야합니다", host.Do("tap House_03_1 2"));
 		QuestTalkManager.QUEST_STATE_01 = -2;
 		RockManager.SetRockCount(1, 5);
@@ -59,7 +49,7 @@ public class VillageTests {
 
 	[Fact]
 	public void GatherFromATree() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (red): 도끼를 착용해야합니다", host.Do("tap Tree 2"));
 		One<PlayerEquipManager>().SetWeaponEquip(101);
 		host.Do("wait 1");
@@ -85,7 +75,7 @@ public class VillageTests {
 
 	[Fact]
 	public void TalkToAnNpc() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (red): 너무 멀리있습니다", host.Do("tap NPC04 2"));
 		host.Do("wait 1");
 		host.Do("tap NPC08 2");
@@ -93,12 +83,12 @@ public class VillageTests {
 		Vector3 was = GameObject.Find("NPC04").transform.position;
 		host.Do("wait 1");
 		Assert.NotEqual(was, GameObject.Find("NPC04").transform.position);
-		Assert.True(GameObject.Find("NPC08").GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Item-Hammer-Table"));
+		Assert.True(Find<Animator>("NPC08").GetCurrentAnimatorStateInfo(0).IsName("Item-Hammer-Table"));
 	}
 
 	[Fact]
 	public void OpenTheGifts() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		int potions = PlayerUseItemManager.GetUseItemIndex(1);
 		Assert.Contains("shown SceneSave/GiftPopup", host.Do("click UIPresent"));
 		Assert.Equal(new[] { potions + 10, 5, 2, 1 }, new[] { PlayerUseItemManager.GetUseItemIndex(1), PlayerUseItemManager.GetUseItemIndex(15), PlayerUseItemManager.GetUseItemIndex(11), UIPresent.PRESENT_FLAG_01 });
@@ -112,7 +102,7 @@ public class VillageTests {
 
 	[Fact]
 	public void OpenATreasureChest() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (red): 동열쇠가 없습니다", host.Do("tap TresureBox"));
 		PlayerEtcItemManager.SetEtcItemIndex(141, 1);
 		host.Do("tap TresureBox");
@@ -123,12 +113,12 @@ public class VillageTests {
 
 	[Fact]
 	public void TravelByWarpStoneAndGates() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("notice (green): 미궁1 워프가 활성화되었습니다", host.Do("tap WarpStone"));
 		Assert.Equal(1, WarpManager.WARP_STATE_201);
 		host.Do("wait 1");
 		Assert.Contains("shown SceneSave/Player/g_WarpMap", host.Do("tap WarpStone"));
-		NpcManager.m_bTalkState = false;
+		host.Do("click WarpMapExitBTN");
 		Assert.Contains("toast (red): 27살부터 가능합니다", host.Do("walk Gate151"));
 		List<string> shown = host.Do("walk Gate101");
 		Assert.Contains("level: Field01", shown);
@@ -140,7 +130,7 @@ public class VillageTests {
 
 	[Fact]
 	public void WarpToTheMazeAndBack() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		host.Do("tap WarpStone");
 		host.Do("wait 1");
 		host.Do("tap WarpStone");
