@@ -1,10 +1,10 @@
 using System;
 using Xunit;
 
-public class CraftTests {
+public class CraftTests : Start {
 	[Fact]
 	public void CraftsAWeaponFromAnOwnedRecipe() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAPON_CRAFT_21 = 1;
 		Assert.DoesNotContain("shown SceneSave/PlayCraftBTN/g_CraftSuccessImage", host.Do("click PlayCraftBTN"));  // nothing selected yet
 		host.Do("click Craft_Tap 1");
@@ -24,7 +24,7 @@ public class CraftTests {
 	// the element weapons need a third material (화염의돌 for 61)
 	[Fact]
 	public void ElementWeaponNeedsItsThirdMaterial() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAPON_CRAFT_61 = 1;
 		PlayerEtcItemManager.SetEtcItemIndex(127, 20);
 		RockManager.SetRockCount(4, 65);
@@ -41,7 +41,7 @@ public class CraftTests {
 
 	[Fact]
 	public void CraftsAWearItemAndCountsItsCharm() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAR_CRAFT_143 = 1;
 		PlayerEtcItemManager.SetEtcItemIndex(121, 25);
 		TreeManager.SetTreeCount(2, 30);
@@ -56,7 +56,7 @@ public class CraftTests {
 
 	[Fact]
 	public void CraftsAConsumable() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerEtcItemManager.SetEtcItemIndex(131, 1);
 		PlayerEtcItemManager.SetEtcItemIndex(1, 2);
 		host.Do("click Craft_Tap 4");
@@ -70,7 +70,7 @@ public class CraftTests {
 
 	[Fact]
 	public void RefinesThreeBladesIntoOneOfTheNextGrade() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		PlayerEtcItemManager.SetEtcItemIndex(125, 2);
 		Global.MY_GOLD = 700;
 		host.Do("click Craft_Tap 5");
@@ -83,7 +83,7 @@ public class CraftTests {
 
 	[Fact]
 	public void MaterialNoticeTellsWhereToFindItAndHowManyAreMissing() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		CraftManager.WEAPON_CRAFT_21 = 1;
 		PlayerEtcItemManager.SetEtcItemIndex(125, 4);
 		host.Do("click Craft_Tap 1");
@@ -99,7 +99,7 @@ public class CraftTests {
 	// a recipe that a field shows (Field02's 밤나무낚싯대 제작서) is picked up, saved and shown in the craft list; the field shows it no more
 	[Fact]
 	public void RecipeInAFieldIsPickedUpAndLearned() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		host.Do("walk Gate101");
 		host.Do("walk Gate102");
 		host.Do("wait 0.1");
@@ -116,7 +116,7 @@ public class CraftTests {
 
 	[Fact]
 	public void CooksADishAndRaisesTheCookingLevel() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		Assert.Contains("toast (red): 10살부터 가능합니다", host.Do("tap NPC18 2"));
 		myPlayer.TempPlayerLevel = 10;
 		FoodManager.FOODMAKE_LEVEL = 2;
@@ -139,7 +139,7 @@ public class CraftTests {
 
 	[Fact]
 	public void BuysWaterAndSaltForCooking() {
-		GameHost host = Start.InVillage();
+		GameHost host = InVillage();
 		myPlayer.TempPlayerLevel = 10;
 		host.Do("tap NPC18 2");
 		Global.MY_GOLD = 94;
