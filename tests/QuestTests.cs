@@ -105,8 +105,8 @@ public class QuestTests : Start {
 	}
 
 	[Fact]
-	public void HiddenQuestIsOfferedByCharmAcceptedAndFinishedWithTheItems() {
-		GameHost host = Continue(1, () => { PlayerWearManager.SetWearIndex(203, 1); Global.SetCharmWing(203); PlayerEtcItemManager.SetEtcItemIndex(3, 5); });  // a lantern: charm 20
+	public void HiddenQuestIsOfferedByCharmAcceptedAndFinishedWithPartsFromKills() {
+		GameHost host = Continue(1, () => { PlayerWearManager.SetWearIndex(203, 1); Global.SetCharmWing(203); PlayerEtcItemManager.SetEtcItemIndex(3, 5); PlayerWeaponManager.SetWeaponIndex(3, 11); PlayerWeaponManager.SetWeaponEquipIndex(3); });  // a lantern: charm 20
 		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_ConfirmBTN_Text: 닫기", Do(host, "tap NPC35 2"));  // 35 asks for charm 35
 		host.Do("click NomalQuestConfirm");
 		Assert.Equal(0, NomalQuestTalk.HIDDENQUEST_STATE_35);
@@ -117,11 +117,15 @@ public class QuestTests : Start {
 		host.Do("click NomalQuestConfirm");
 		Assert.Equal(new[] { -1, 5 }, new[] { NomalQuestTalk.HIDDENQUEST_STATE_36, PlayerEtcItemManager.GetEtcItemIndex(3) });
 
-		PlayerEtcItemManager.SetEtcItemIndex(3, 9);
+		// the hearts that are missing come from 우드득 (kind 13) in Field02, each kill's part counted toward the quest
+		List<string> shown = Do(host, "walk Gate101", "walk Gate102", "wait 0.5");
+		for (int i = 0; i < 3; i++) shown.AddRange(Do(host, "walk Enemy13", "touch AttackBTN", "wait 0.5"));
+		Assert.Contains("toast (purple): 우드득심장 획득 : 8/8", shown);
+		Do(host, "walk Gate101", "wait 0.1", "walk Gate1", "wait 0.5", "walk NPC36");
 		Assert.Contains("label SceneSave/NomalQuestTalk/lbl_ConfirmBTN_Text: 보상", host.Do("tap NPC36 2"));
-		Assert.Contains("hidden VillageManager01/g_NPCQuestNotice_DISABLE36", host.Do("click NomalQuestConfirm"));
-		Assert.Contains("gold 0, jewels 6", host.Do("wait 2"));
-		Assert.Equal(new[] { 1, 1, 5 }, new[] { NomalQuestTalk.HIDDENQUEST_STATE_36, PlayerEtcItemManager.GetEtcItemIndex(3), Global.MY_MEDAL });
+		Assert.Contains("hidden VillageManager01/g_NPCQuestNotice_ENABLE36", host.Do("click NomalQuestConfirm"));
+		host.Do("wait 2");
+		Assert.Equal(new[] { 1, 0, 5, 6 }, new[] { NomalQuestTalk.HIDDENQUEST_STATE_36, PlayerEtcItemManager.GetEtcItemIndex(3), Global.MY_MEDAL, Global.MY_JEWEL });
 	}
 
 	[Fact]
