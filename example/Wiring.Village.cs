@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // The village: the house's talk and cost window, the gathering gauges and their drops, the gift, and in Village01 the trees and
-// rocks, a smith and a walking merchant, a treasure chest and a warp stone; in every map its gates, in the fields their chests;
+// rocks, a smith and a walking merchant and a warp stone; in every map its gates, in the fields their chests;
 // the warp map; the maze's warp stone in Dungeon01.
 public static partial class Scenes {
 	static partial void VillageSave(Scene s, GameObject save) {
@@ -51,14 +51,16 @@ public static partial class Scenes {
 			VillageGate(s, from, new Vector3(at.x, MapStart(map).y, at.z));
 		}
 		if (map != 1) {
-			// the field's chests (bronze 1, silver 2, gold 3) off the start, the one that the manager shows; opened, the good one is gone until
-			// Global's reset of the field's GOODBOX_STATE (01 Field02, 02 Field03, 11 Field51, 12 Field52, 14 Field53, 21 Dungeon02, 22 Dungeon03)
+			// the field's chests (bronze 1, silver 2, gold 3) off the start, the one of each pair that the manager shows; opened, the good one is
+			// gone until Global's reset of the pair's GOODBOX_STATE (01 Field02, 02 Field03, 11 Field51, 12 and 13 Field52, 14 and 15 Field53,
+			// 21 Dungeon02, 22 Dungeon03)
 			int flow = new[] { 0, 1, 2, 11, 12, 14, 0, 21, 22 }[(map / 50 - 2) * 3 + map % 50 - 1];
 			MonoBehaviour m = MapManager(map);
-			string[] boxes = { "Bronze01", "Silver01", "Good01" };
-			for (int k = 0; k < 3; k++) {
+			string[] boxes = { "Bronze01", "Silver01", "Good01", "Bronze02", "Good02" };
+			int[] kinds = { 1, 2, 3, 1, 3 };
+			for (int k = 0; k < boxes.Length; k++) {
 				System.Reflection.FieldInfo f = m.GetType().GetField("g_TreasureBox_" + boxes[k]);
-				if (f != null) f.SetValue(m, VillageChest(s, f.Name.Substring(2), k + 1, flow, MapStart(map) + new Vector3(-5, 0, -5)));
+				if (f != null) f.SetValue(m, VillageChest(s, f.Name.Substring(2), kinds[k], k < 3 ? flow : flow + 1, MapStart(map) + (k < 3 ? new Vector3(-5, 0, -5) : new Vector3(-5, 0, 5))));
 			}
 			if (map == 201) VillageWarp(s, new Vector3(138, 0, -21));  // the maze's warp stone, where a warp puts the player
 			return;
@@ -92,8 +94,6 @@ public static partial class Scenes {
 		move._animNpc = walker.GetComponent<Animator>();
 		move.fMoveSpeed = 1;
 		move.t_MoveTarget = new[] { VillageSpot("NpcSpot1", null, new Vector3(16, 0, -16)), VillageSpot("NpcSpot2", null, new Vector3(32, 0, -16)), VillageSpot("NpcSpot3", null, new Vector3(24, 0, -24)) };
-		// a bronze chest (box 1 of the village) within reach
-		VillageChest(s, "TresureBox", 1, 1, new Vector3(0, 0, -6));
 		VillageWarp(s, new Vector3(-6, 0, -8));  // within reach of the start
 	}
 

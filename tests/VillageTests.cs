@@ -101,17 +101,6 @@ public class VillageTests : Start {
 	}
 
 	[Fact]
-	public void OpenATreasureChest() {
-		GameHost host = InVillage();
-		Assert.Contains("toast (red): 동열쇠가 없습니다", host.Do("tap TresureBox"));
-		PlayerEtcItemManager.SetEtcItemIndex(141, 1);
-		host.Do("tap TresureBox");
-		Assert.Contains("label SceneSave/UIRewardItemManager/lbl_ItemName: 세이버 제작서", host.Do("wait 1"));
-		Assert.Equal(new[] { 0, 1, 1 }, new[] { PlayerEtcItemManager.GetEtcItemIndex(141), TresureBox.GOODBOX_STATE_01, CraftManager.GetWeaponCraftState(21) });
-		Assert.DoesNotContain("toast (red): 동열쇠가 없습니다", host.Do("tap TresureBox"));
-	}
-
-	[Fact]
 	public void TravelByWarpStoneAndGates() {
 		GameHost host = InVillage();
 		Assert.Contains("notice (green): 미궁1 워프가 활성화되었습니다", host.Do("tap WarpStone"));
