@@ -57,7 +57,7 @@ public class GameHost {
 	}
 	void Toast() {
 		if (toast == null) return;
-		string line = (toast == GlobalToast.Instance.lbl_Toast ? "toast (" : "notice (") + ColorName(toast.color) + "): " + toast.text;
+		string line = (GlobalToast.Instance != null && toast == GlobalToast.Instance.lbl_Toast ? "toast (" : "notice (") + ColorName(toast.color) + "): " + toast.text;
 		if (line != lastToast || toastFrame != lastFrame) Shown.Add(line);  // the same toast set again within a frame is one on the screen
 		lastToast = line;
 		lastFrame = toastFrame;
@@ -196,6 +196,8 @@ public class GameHost {
 			if (Application.isQuitting || (line = Console.ReadLine()) == null) break;  // Application.Quit ends the run
 			Console.WriteLine("> " + line);
 			try { host.Do(line); } catch (ArgumentException e) { host.Shown.Add("! " + e.Message); }
+			catch (FormatException e) { host.Shown.Add("! " + e.Message); }
+			catch (IndexOutOfRangeException) { host.Shown.Add("! an argument is missing: " + line); }
 		}
 	}
 }
