@@ -23,7 +23,7 @@ public class PopupManager : MonoBehaviour {
         else if (_instance != this)
         {
             Debug.LogWarning("A singleton already exists! Destroying new one.");
-            Destroy(this);
+            Destroy(this.gameObject);
         }
         
     }
