@@ -10,6 +10,7 @@ namespace UnityEngine {
 	public static class Time {
 		internal static double s_Time;
 		public static float time { get { return (float)s_Time; } }
+		public static float fixedTime { get { return (float)s_Time; } }  // the physics steps once a frame, at its start
 		public static float deltaTime { get; internal set; }
 		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; internal set; }

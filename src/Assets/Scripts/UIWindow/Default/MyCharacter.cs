@@ -23,6 +23,7 @@ public class MyCharacter : MonoBehaviour {
 
     bool grounded = true;
     private bool hasJumped;
+    private float fJumpFixedTime;
 
     public float jumppwer = 1850;
 
@@ -499,7 +500,7 @@ public class MyCharacter : MonoBehaviour {
 
     void SetJump()
     {
-        if (grounded == false)
+        if (grounded == false && Time.fixedTime > fJumpFixedTime)
         {
             if (Mathf.Abs(_rigidbody.velocity.y) <= 0.001f)
             {
@@ -549,6 +550,7 @@ public class MyCharacter : MonoBehaviour {
 
 
             grounded = false;
+            fJumpFixedTime = Time.fixedTime;
             hasJumped = false;
         }
 
