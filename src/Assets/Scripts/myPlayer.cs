@@ -613,7 +613,7 @@ public class myPlayer : MonoBehaviour
 		int MaxExp = 0;
 		int CurrentExp = 0;
 
-		for(int i = 0; i<Exp_Table.Length ; i++)
+		for(int i = 0; i<Exp_Table.Length - 1 ; i++)
 		{	
 			if(Exp_Table[i]<=Currentexp)
 			{
