@@ -426,6 +426,7 @@ public class EnemyAI : MonoBehaviour {
 			float fDistance = Vector3.Distance(_transform.position, t_TargetMove.position);
 			if (fDistance <= 1f)
 			{
+				CancelInvoke("MoveDisable");
 				MoveEnable();
 			}  
 		}	
