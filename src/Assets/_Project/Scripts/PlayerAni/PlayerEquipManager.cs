@@ -91,7 +91,7 @@ public class PlayerEquipManager : MonoBehaviour
 		PlayerWearManager.m_iWearHP = 0;
 		PlayerWearManager.m_fWearDodge = 0f;
 		PlayerWearManager.m_iTempWearEquipIndex = 0;
-		int wearEquipIndex = PlayerWearManager.GetWearEquipIndex();
+		int wearEquipIndex = (_wearIndex <= 100) ? _wearIndex : PlayerWearManager.GetWearEquipIndex();
 		int wearIndex = PlayerWearManager.GetWearIndex(wearEquipIndex);
 		if (_myCharacter != null)
 		{
