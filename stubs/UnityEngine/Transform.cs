@@ -34,6 +34,7 @@ namespace UnityEngine {
 		public Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
 		public int childCount { get { return m_Children.Count; } }
 		public Transform GetChild(int index) { return m_Children[index]; }
+		public bool IsChildOf(Transform parent) { return this == parent || (m_Parent != null && m_Parent.IsChildOf(parent)); }
 		public IEnumerator GetEnumerator() { return new List<Transform>(m_Children).GetEnumerator(); }
 
 		public void SetParent(Transform parent, bool worldPositionStays = true) {

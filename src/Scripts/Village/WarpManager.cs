@@ -36,7 +36,7 @@ public class WarpManager : MonoBehaviour {
 			float fDist = 0f;
 			if(Physics.Raycast(ray, out hit, 100f, (1 << 13)))
 			{
-				if(hit.collider.CompareTag("Warp"))
+				if(hit.collider.CompareTag("Warp") && hit.collider.transform.IsChildOf(transform))
 				{
 					GameObject cullObject = hit.collider.gameObject;
 					fDist = Vector3.Distance(cullObject.transform.position, MyCharacter.m_myCharacter.transform.localPosition);
