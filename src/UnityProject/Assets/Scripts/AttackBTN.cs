@@ -126,9 +126,9 @@ public class AttackBTN : MonoBehaviour
 		{
 
 			Transform t_NearEnemy = MyCharacter.lst_EnemyTarget[0].transform;
-			t_TargetEnemy = MyCharacter.lst_EnemyTarget[0];
+			t_TargetEnemy = null;
 
-			float distanceValue = Vector3.Distance(MyCharacter.m_myCharacter.transform.position, MyCharacter.lst_EnemyTarget[0].transform.position);
+			float distanceValue = float.MaxValue;
 			for (int i = 0; i < MyCharacter.lst_EnemyTarget.Count; i++)
 			{
 				float t_RangeValue = Vector3.Distance(MyCharacter.m_myCharacter.transform.position, MyCharacter.lst_EnemyTarget[i].transform.position);
