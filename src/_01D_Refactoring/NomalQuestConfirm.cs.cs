@@ -305,11 +305,13 @@ public class NomalQuestConfirm : MonoBehaviour
                 }
                 else if (Advertisement.IsReady("rewardedVideoZone"))
                 {
-                    Advertisement.Show("rewardedVidoeZone", new ShowOptions
+                    Advertisement.Show("rewardedVideoZone", new ShowOptions
                     {
                         pause = true,
                         resultCallback = result =>
                         {
+                            if (result != ShowResult.Finished)
+                                return;
                             Advertisement.m_iUnityadsRewardType = (int)ADVERTISEMENT_REWARD_TYPE.REWARD_TYPE_FREEJEWEL;
                             NpcManager.m_fTempFreeJewelTime = 400f;
                             NpcManager.FREE_JEWEL_TIME = NpcManager.m_fTempFreeJewelTime;
