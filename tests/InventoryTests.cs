@@ -223,6 +223,10 @@ public class InventoryTests : Start {
 		UnityEngine.Random.InitState(0);
 		Assert.Contains("label SceneSave/Player/lbl_HpText: 110 / 128", host.Do("click UpgradeBTN"));
 		Assert.Equal(2, PlayerWearManager.GetWearIndex(21));
+		// weapon 41 goes up in steps of 4: its sixth level is 53
+		PlayerWeaponManager.SetWeaponIndex(41, 6);
+		host.Do("click Inventory_Tap 1");
+		Assert.Contains("label SceneSave/Inventory/UI_Inventory/lbl_ItemWeaponValue01: 공격력 +53", host.Do("click InvenWeapon41"));
 	}
 
 	[Fact]
