@@ -48,6 +48,8 @@ public class SecretShopItemBTN : MonoBehaviour
 			{
 				_secretShopManager.lbl_ItemSpecialTitle.gameObject.SetActive(false);
 				_secretShopManager.lbl_ItemSpecialText.text = string.Empty;
+				_secretShopManager.lbl_ItemName.text = UI_Inventory.GetInvenWeaponName[Index];
+				_secretShopManager.lbl_ItemDetail.text = UI_Inventory.GetInvenWeaponDetail[Index];
 				_secretShopManager.lbl_ItemValue01.text = "채집속도 +" + UI_Inventory.GetWeaponDamage[Index];
 				_secretShopManager.lbl_ItemValue02.text = string.Empty;
 				_secretShopManager.lbl_ItemValue03.text = string.Empty;
@@ -57,6 +59,8 @@ public class SecretShopItemBTN : MonoBehaviour
 			{
 				_secretShopManager.lbl_ItemSpecialTitle.gameObject.SetActive(false);
 				_secretShopManager.lbl_ItemSpecialText.text = string.Empty;
+				_secretShopManager.lbl_ItemName.text = UI_Inventory.GetInvenWeaponName[Index];
+				_secretShopManager.lbl_ItemDetail.text = UI_Inventory.GetInvenWeaponDetail[Index];
 				_secretShopManager.lbl_ItemValue01.text = "제어능력 +" + UI_Inventory.GetWeaponDamage[Index];
 				_secretShopManager.lbl_ItemValue02.text = string.Empty;
 				_secretShopManager.lbl_ItemValue03.text = string.Empty;
@@ -129,8 +133,8 @@ public class SecretShopItemBTN : MonoBehaviour
 				_secretShopManager.lbl_ItemName.text = UI_Inventory.GetInvenWearName[_armorIndex];
 				_secretShopManager.lbl_ItemDetail.text = UI_Inventory.GetInvenWearDetail[_armorIndex];
 				_secretShopManager.lbl_ItemValue01.text = "기타옵션 +" + UI_Inventory.GetWearValue01[_armorIndex];
-				_secretShopManager.lbl_ItemValue01.text = string.Empty;
-				_secretShopManager.lbl_ItemValue01.text = string.Empty;
+				_secretShopManager.lbl_ItemValue02.text = string.Empty;
+				_secretShopManager.lbl_ItemValue03.text = string.Empty;
 				_secretShopManager.lbl_ItemSpecialTitle.gameObject.SetActive(false);
 				_secretShopManager.lbl_ItemSpecialText.text = string.Empty;
 			}
