@@ -34,6 +34,8 @@ public class UI_RevivePopupBTN : MonoBehaviour
 				{
    					pause = true,
 						resultCallback = result => {
+							if (result != UnityEngine.Advertisements.ShowResult.Finished)
+								return;
 							g_Window.SetActive(false);
 							UnityEngine.Advertisements.Advertisement.m_iUnityadsRewardType = 1;
 						}
