@@ -107,13 +107,13 @@ public class BuildManager : MonoBehaviour {
 				RaycastHit hit;
 				float fCharacterDistance = 0f;
 
-				Ray rr = UICamera.currentCamera.ScreenPointToRay(Input.mousePosition);
-				RaycastHit hitHitHit;
+				Ray uiRay = UICamera.currentCamera.ScreenPointToRay(Input.mousePosition);
+				RaycastHit uiHit;
 				
-				if( Physics.Raycast(rr , out hitHitHit , 100f) )
+				if( Physics.Raycast(uiRay , out uiHit , 100f) )
 				{
-					if(hitHitHit.collider.CompareTag("AttackBTN") 
-					   || hitHitHit.collider.CompareTag("JumpBTN")) {
+					if(uiHit.collider.CompareTag("AttackBTN") 
+					   || uiHit.collider.CompareTag("JumpBTN")) {
 						return;
 					}
 				}
@@ -124,7 +124,7 @@ public class BuildManager : MonoBehaviour {
 
 				if( Physics.Raycast(ray , out hit , 120f) && hit.collider.CompareTag("BUILD") )
 				{
-					GameObject hitmob = hit.collider.gameObject;
+					GameObject hitBuild = hit.collider.gameObject;
 					
 					if(FishStartGauge.m_bFishingState) {
 						return;
@@ -134,17 +134,17 @@ public class BuildManager : MonoBehaviour {
 						return;
 					}
 					
-					fCharacterDistance = Vector3.Distance(hitmob.transform.localPosition, _myCharacter.transform.localPosition);
+					fCharacterDistance = Vector3.Distance(hitBuild.transform.localPosition, _myCharacter.transform.localPosition);
 					
 					if(fCharacterDistance > 16f ) {
 						GlobalToast.Instance.ShowGlobalToast(121 , "너무 멀리있습니다" , "red");
 						return;
 					}
 					
-					_myCharacter._playerAnim.transform.LookAt(hitmob.transform);
+					_myCharacter._playerAnim.transform.LookAt(hitBuild.transform);
 					_myCharacter._playerAnim.transform.localEulerAngles = new Vector3(0 , _myCharacter._playerAnim.transform.localEulerAngles.y , 0f);
 					
-					_buildInfo = hitmob.GetComponent<BuildInfo>();
+					_buildInfo = hitBuild.GetComponent<BuildInfo>();
 					m_iSelectIndex = _buildInfo.Index;
 
 					int iTemp = GetHouseLevel(m_iSelectIndex);

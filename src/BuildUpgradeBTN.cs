@@ -60,62 +60,62 @@ public class BuildUpgradeBTN : MonoBehaviour {
 
         Sound_Effect_Six.Instance.SOUNDPLAY_EFFECT("itembuy");
 
-        int iTempTempTemp = Mathf.Abs(QuestTalkManager.QUEST_STATE_01) - 1;
+        int iQuestHouseLevel = Mathf.Abs(QuestTalkManager.QUEST_STATE_01) - 1;
 
         int iTempCount = 0;
 
-        if (_buildGroup.House_01[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_01[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
-        if (_buildGroup.House_02[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_02[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
-        if (_buildGroup.House_03[iTempTempTemp].activeSelf)
-        {
-            iTempCount += 1;
-        }
-
-        if (_buildGroup.House_04[iTempTempTemp].activeSelf)
-        {
-            iTempCount += 1;
-        }
-        if (_buildGroup.House_05[iTempTempTemp].activeSelf)
-        {
-            iTempCount += 1;
-        }
-        if (_buildGroup.House_06[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_03[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
 
-        if (_buildGroup.House_07[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_04[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
-        if (_buildGroup.House_08[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_05[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
-        if (_buildGroup.House_09[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_06[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
 
-        if (_buildGroup.House_10[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_07[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
-        if (_buildGroup.House_11[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_08[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
-        if (_buildGroup.House_12[iTempTempTemp].activeSelf)
+        if (_buildGroup.House_09[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }
-        if (_buildGroup.House_13[iTempTempTemp].activeSelf)
+
+        if (_buildGroup.House_10[iQuestHouseLevel].activeSelf)
+        {
+            iTempCount += 1;
+        }
+        if (_buildGroup.House_11[iQuestHouseLevel].activeSelf)
+        {
+            iTempCount += 1;
+        }
+        if (_buildGroup.House_12[iQuestHouseLevel].activeSelf)
+        {
+            iTempCount += 1;
+        }
+        if (_buildGroup.House_13[iQuestHouseLevel].activeSelf)
         {
             iTempCount += 1;
         }

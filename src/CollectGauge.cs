@@ -91,32 +91,32 @@ public class CollectGauge : MonoBehaviour {
 			return;
 		}
 
-        int iWearItemEquipIndex = 0;
+        int iWearCollectBonus = 0;
 
         // 캐릭터의 채집 데미지 = 전체 채집 데미지
         if (Index == 2) {
  
             if (PlayerWearManager.m_iTempWearEquipIndex == 106)
             {
-                iWearItemEquipIndex = Define.CONSTANT_THREE;
+                iWearCollectBonus = Define.CONSTANT_THREE;
             }
             else {
-                iWearItemEquipIndex = Define.CONSTANT_ZERO;
+                iWearCollectBonus = Define.CONSTANT_ZERO;
             }
 
-            this.fCurrentGauge += Time.deltaTime * (PlayerInfo.GetPlayerCollectDamage() + iWearItemEquipIndex);
+            this.fCurrentGauge += Time.deltaTime * (PlayerInfo.GetPlayerCollectDamage() + iWearCollectBonus);
             this.fGaugeValue = fCurrentGauge / getCollectHp[_rockInfo.RockIndex];
         }else if(Index == 1) {
 
             if (PlayerWearManager.m_iTempWearEquipIndex == 107)
             {
-                iWearItemEquipIndex = Define.CONSTANT_THREE;
+                iWearCollectBonus = Define.CONSTANT_THREE;
             }
             else {
-                iWearItemEquipIndex = Define.CONSTANT_ZERO;
+                iWearCollectBonus = Define.CONSTANT_ZERO;
             }
 
-            this.fCurrentGauge += Time.deltaTime *  (PlayerInfo.GetPlayerCollectDamage() + iWearItemEquipIndex);
+            this.fCurrentGauge += Time.deltaTime *  (PlayerInfo.GetPlayerCollectDamage() + iWearCollectBonus);
 			this.fGaugeValue = fCurrentGauge / getCollectHp[_treeInfo.TreeIndex];
 		}
 		
@@ -136,20 +136,20 @@ public class CollectGauge : MonoBehaviour {
 		if(Index == 1) {
 			_treeInfo.TreeDead();
 
-            int iiiRand = UnityEngine.Random.Range(0, 3);
+            int iDropRoll = UnityEngine.Random.Range(0, 3);
 
-            int iiiRand1 = UnityEngine.Random.Range(1, 4);
-            int iiiRand2 = UnityEngine.Random.Range(1, 3);
+            int iBigDropCount = UnityEngine.Random.Range(1, 4);
+            int iDropCount = UnityEngine.Random.Range(1, 3);
 
-            if (iiiRand == Define.CONSTANT_TWO) {
+            if (iDropRoll == Define.CONSTANT_TWO) {
 
-                for(int i = Define.CONSTANT_ZERO ; i < iiiRand1 ; i++) {
+                for(int i = Define.CONSTANT_ZERO ; i < iBigDropCount ; i++) {
                     _poolTree[_treeInfo.TreeIndex - Define.CONSTANT_ONE].ObjectMake (m_gCurrentSelectCollect.transform.localPosition , true);
                 }
 
             } else {
 
-                for(int i = Define.CONSTANT_ZERO ; i < iiiRand2 ; i++) {
+                for(int i = Define.CONSTANT_ZERO ; i < iDropCount ; i++) {
                     _poolTree[_treeInfo.TreeIndex - Define.CONSTANT_ONE].ObjectMake (m_gCurrentSelectCollect.transform.localPosition , true);
                 }
 
@@ -192,20 +192,20 @@ public class CollectGauge : MonoBehaviour {
 		else if(Index == 2) {
 			_rockInfo.RockDead();
 
-            int iiiRand = UnityEngine.Random.Range(0, 3);
+            int iDropRoll = UnityEngine.Random.Range(0, 3);
 
-            int iiiRand1 = UnityEngine.Random.Range(1, 4);
-            int iiiRand2 = UnityEngine.Random.Range(1, 3);
+            int iBigDropCount = UnityEngine.Random.Range(1, 4);
+            int iDropCount = UnityEngine.Random.Range(1, 3);
 
-            if (iiiRand == Define.CONSTANT_TWO) {
+            if (iDropRoll == Define.CONSTANT_TWO) {
 
-                for(int i = Define.CONSTANT_ZERO ; i < iiiRand1 ; i++) {
+                for(int i = Define.CONSTANT_ZERO ; i < iBigDropCount ; i++) {
                     _poolRock[_rockInfo.RockIndex - Define.CONSTANT_ONE].ObjectMake (m_gCurrentSelectCollect.transform.localPosition , true);
                 }
 
             } else {
 
-                for(int i = Define.CONSTANT_ZERO ; i < iiiRand2 ; i++) {
+                for(int i = Define.CONSTANT_ZERO ; i < iDropCount ; i++) {
                     _poolRock[_rockInfo.RockIndex - Define.CONSTANT_ONE].ObjectMake (m_gCurrentSelectCollect.transform.localPosition , true);
                 }
             }

@@ -109,25 +109,25 @@ public class ItemManager : MonoBehaviour {
         {
             //골드획득
             case 1:
-                int a = myPlayer.TempPlayerLevel;
-                if (a >= 50)
+                int iLevel = myPlayer.TempPlayerLevel;
+                if (iLevel >= 50)
                 {
-                    a = 50; 
+                    iLevel = 50; 
                 }
 
-                iGetGold = a + UnityEngine.Random.Range(1, 3);
+                iGetGold = iLevel + UnityEngine.Random.Range(1, 3);
 
                 _commonInfo.SetGold(iGetGold);
                 _poolGetGold.ObjectMake_LABEL (MyCharacter.m_myCharacter.transform.localPosition + new Vector3 (0, 5.2f, -0.35f), true, "+" + iGetGold);
                 break;
              //골드획득
              case 2:
-                int b = myPlayer.TempPlayerLevel;
-                if (b >= 15)
+                int iBonusLevel = myPlayer.TempPlayerLevel;
+                if (iBonusLevel >= 15)
                 {
-                    b = 15;
+                    iBonusLevel = 15;
                 }
-                iGetGold = _itemValue + UnityEngine.Random.Range(2, 8 + b);
+                iGetGold = _itemValue + UnityEngine.Random.Range(2, 8 + iBonusLevel);
 
                 _commonInfo.SetGold(iGetGold);
                 _poolGetGold.ObjectMake_LABEL (MyCharacter.m_myCharacter.transform.localPosition + new Vector3 (0, 5.2f, -0.35f), true, "+" + iGetGold);

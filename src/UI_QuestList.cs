@@ -142,10 +142,10 @@ public class UI_QuestList : MonoBehaviour
 			lbl_QuestName.text = "[히든]군용무기 제작 돕기!";
 			lbl_QuestDetail.text = "군용무기 제작에 필요한,\n구리를 구해오라고 한다";
 
-			int haveRock = RockManager.GetRockCount(3);
-			int needRockCnt =  19;
-			lbl_QuestValue.text = haveRock + " / " + needRockCnt;
-			if(haveRock >= needRockCnt)
+			int haveCount = RockManager.GetRockCount(3);
+			int needCount =  19;
+			lbl_QuestValue.text = haveCount + " / " + needCount;
+			if(haveCount >= needCount)
 			{
 				lbl_QuestState.text = "[FAD100]완료";
 			}
@@ -160,10 +160,10 @@ public class UI_QuestList : MonoBehaviour
 			iCurrentQuestState = NomalQuestTalk.HIDDENQUEST_STATE_33;
 			lbl_QuestName.text = "[히든]뭉치의 부탁!";
 			lbl_QuestDetail.text = "뭉치가 친구에게 자랑하고싶다고\n다일의이빨을 구해주라고 한다";
-			int haveRock = PlayerEtcItemManager.GetEtcItemIndex(5);
-			int needRockCnt =  12;
-			lbl_QuestValue.text = haveRock + " / " + needRockCnt;
-			if(haveRock >= needRockCnt)
+			int haveCount = PlayerEtcItemManager.GetEtcItemIndex(5);
+			int needCount =  12;
+			lbl_QuestValue.text = haveCount + " / " + needCount;
+			if(haveCount >= needCount)
 			{
 				lbl_QuestState.text = "[FAD100]완료";
 			}
@@ -178,10 +178,10 @@ public class UI_QuestList : MonoBehaviour
 			iCurrentQuestState = NomalQuestTalk.HIDDENQUEST_STATE_34;
 			lbl_QuestName.text = "[히든]낯익은 이모의 부탁!";
 			lbl_QuestDetail.text = "사윗감으로 생각하고있다며\n은행나무를 캐 오라고 한다";
-			int haveRock = TreeManager.GetTreeCount(4);
-			int needRockCnt =  15;
-			lbl_QuestValue.text = haveRock + " / " + needRockCnt;
-			if(haveRock >= needRockCnt)
+			int haveCount = TreeManager.GetTreeCount(4);
+			int needCount =  15;
+			lbl_QuestValue.text = haveCount + " / " + needCount;
+			if(haveCount >= needCount)
 			{
 				lbl_QuestState.text = "[FAD100]완료";
 			}
@@ -197,10 +197,10 @@ public class UI_QuestList : MonoBehaviour
 			iCurrentQuestState = NomalQuestTalk.HIDDENQUEST_STATE_35;
 			lbl_QuestName.text = "[히든]모태솔로의 몸보신!";
 			lbl_QuestDetail.text = "버들마을의 모태솔로가\n몸보신을 위해 장어를 부탁했다";
-			int haveRock = FishManager.GetFishCount(24);
-			int needRockCnt =  7;
-			lbl_QuestValue.text = haveRock + " / " + needRockCnt;
-			if(haveRock >= needRockCnt)
+			int haveCount = FishManager.GetFishCount(24);
+			int needCount =  7;
+			lbl_QuestValue.text = haveCount + " / " + needCount;
+			if(haveCount >= needCount)
 			{
 				lbl_QuestState.text = "[FAD100]완료";
 			}
@@ -215,10 +215,10 @@ public class UI_QuestList : MonoBehaviour
 			iCurrentQuestState = NomalQuestTalk.HIDDENQUEST_STATE_36;
 			lbl_QuestName.text = "[히든]핑크소녀의 러브포션!";
 			lbl_QuestDetail.text = "러브포션을 만들어야 한다며\n우드득심장을 구해오라고 한다";
-			int haveRock = PlayerEtcItemManager.GetEtcItemIndex(3);
-			int needRockCnt =  8;
-			lbl_QuestValue.text = haveRock + " / " + needRockCnt;
-			if(haveRock >= needRockCnt)
+			int haveCount = PlayerEtcItemManager.GetEtcItemIndex(3);
+			int needCount =  8;
+			lbl_QuestValue.text = haveCount + " / " + needCount;
+			if(haveCount >= needCount)
 			{
 				lbl_QuestState.text = "[FAD100]완료";
 			}
@@ -439,9 +439,9 @@ public class UI_QuestList : MonoBehaviour
 			_UIQuestManager.lbl_QuestName.text = "[히든]\n군용무기 제작 돕기!";
 			_UIQuestManager.lbl_QuestDetail.text = "이등병께서 군용무기 제작에 필요한 구리 19개를 구해오라고한다\n발견 장소 : 버들숲 및 캐니언";
 			
-			int haveRock = RockManager.GetRockCount(3);
-			int needRockCnt =  19;
-			_UIQuestManager.lbl_QuestValue.text = haveRock + " / " + needRockCnt;
+			int haveCount = RockManager.GetRockCount(3);
+			int needCount =  19;
+			_UIQuestManager.lbl_QuestValue.text = haveCount + " / " + needCount;
 			_UIQuestManager.lbl_QuestValueName.text = "구리";
 			
 			
@@ -458,9 +458,9 @@ public class UI_QuestList : MonoBehaviour
 			_UIQuestManager.lbl_QuestName.text = "[히든]뭉치의 부탁!";
 			_UIQuestManager.lbl_QuestDetail.text = "뭉치가 친구에게 자랑하고싶다고 다일의이빨을 12개를 구해주라고 한다\n발견 장소 : 버들숲3";
 			
-			int haveRock = PlayerEtcItemManager.GetEtcItemIndex(5);
-			int needRockCnt =  12;
-			_UIQuestManager.lbl_QuestValue.text = haveRock + " / " + needRockCnt;
+			int haveCount = PlayerEtcItemManager.GetEtcItemIndex(5);
+			int needCount =  12;
+			_UIQuestManager.lbl_QuestValue.text = haveCount + " / " + needCount;
 			_UIQuestManager.lbl_QuestValueName.text = "다일의이빨";
 			
 			_UIQuestManager.g_Reward.SetActive(true);
@@ -476,9 +476,9 @@ public class UI_QuestList : MonoBehaviour
 			_UIQuestManager.lbl_QuestName.text = "[히든]\n낯익은 이모의 부탁!";
 			_UIQuestManager.lbl_QuestDetail.text = "사윗감으로 생각하고있다며 은행나무 15를 캐 오라고 한다\n발견 장소 : 캐니언 및 미궁";
 			
-			int haveRock = TreeManager.GetTreeCount(4);
-			int needRockCnt =  15;
-			_UIQuestManager.lbl_QuestValue.text = haveRock + " / " + needRockCnt;
+			int haveCount = TreeManager.GetTreeCount(4);
+			int needCount =  15;
+			_UIQuestManager.lbl_QuestValue.text = haveCount + " / " + needCount;
 			_UIQuestManager.lbl_QuestValueName.text = "은행나무"; 
 			
 			_UIQuestManager.g_Reward.SetActive(true);
@@ -496,9 +496,9 @@ public class UI_QuestList : MonoBehaviour
 
 			_UIQuestManager.lbl_QuestDetail.text = "버들마을의 모태솔로가 몸보신을 위해 장어 7마리를 잡아주라고 한다\n발견 장소 :\n소문에 의하면 버들숲2";
 			
-			int haveRock = FishManager.GetFishCount(24);
-			int needRockCnt =  7;
-			_UIQuestManager.lbl_QuestValue.text = haveRock + " / " + needRockCnt;
+			int haveCount = FishManager.GetFishCount(24);
+			int needCount =  7;
+			_UIQuestManager.lbl_QuestValue.text = haveCount + " / " + needCount;
 			_UIQuestManager.lbl_QuestValueName.text = "장어"; 
 			
 			_UIQuestManager.g_Reward.SetActive(true);
@@ -513,9 +513,9 @@ public class UI_QuestList : MonoBehaviour
 		{
 			_UIQuestManager.lbl_QuestName.text = "[히든]\n핑크소녀의 러브포션!";
 			_UIQuestManager.lbl_QuestDetail.text = "러브포션을 만들어야 한다며 우드득의 심장 8개를 구해오라고 한다\n발견 장소 : 버들숲 및 캐니언";
-			int haveRock = PlayerEtcItemManager.GetEtcItemIndex(3);
-			int needRockCnt =  8;
-			_UIQuestManager.lbl_QuestValue.text = haveRock + " / " + needRockCnt;
+			int haveCount = PlayerEtcItemManager.GetEtcItemIndex(3);
+			int needCount =  8;
+			_UIQuestManager.lbl_QuestValue.text = haveCount + " / " + needCount;
 			_UIQuestManager.lbl_QuestValueName.text = "우드득심장"; 
 			
 			_UIQuestManager.g_Reward.SetActive(true);

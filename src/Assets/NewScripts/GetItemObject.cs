@@ -29,9 +29,9 @@ public class GetItemObject : MonoBehaviour
 
     void ItemDropDir()
     {
-        float[] t_fTemp = new float[] { -4.35f, -4f, -3.5f, -3f, 3f, 3.5f, 4f, 4.35f };
-        float x_Force = t_fTemp[Random.Range(0, t_fTemp.Length)];
-        float z_Force = t_fTemp[Random.Range(0, t_fTemp.Length)];
+        float[] t_fForce = new float[] { -4.35f, -4f, -3.5f, -3f, 3f, 3.5f, 4f, 4.35f };
+        float x_Force = t_fForce[Random.Range(0, t_fForce.Length)];
+        float z_Force = t_fForce[Random.Range(0, t_fForce.Length)];
         _rigidBody.velocity = new Vector3(x_Force, 35f, z_Force);
     }
 

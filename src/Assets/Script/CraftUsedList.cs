@@ -20,8 +20,8 @@ public class CraftUsedList : MonoBehaviour
 
 	public void InitMaterials()
 	{
-		int num = 0;
-		int num2 = 0;
+		int haveMat01 = 0;
+		int haveMat02 = 0;
 		for (int i = 1; i < 33; i++)
 		{
 			if (this.g_CraftEtcList[i] != null && this.g_CraftEtcList[i].activeSelf)
@@ -29,28 +29,28 @@ public class CraftUsedList : MonoBehaviour
 				switch (i)
 				{
 				case 1:
-					num = PlayerEtcItemManager.GetEtcItemIndex(131);
-					num2 = PlayerEtcItemManager.GetEtcItemIndex(1);
+					haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(1);
 					break;
 				case 2:
-					num = PlayerEtcItemManager.GetEtcItemIndex(131);
-					num2 = FishManager.GetFishCount(3);
+					haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+					haveMat02 = FishManager.GetFishCount(3);
 					break;
 				case 3:
-					num = PlayerEtcItemManager.GetEtcItemIndex(131);
-					num2 = FishManager.GetFishCount(24);
+					haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+					haveMat02 = FishManager.GetFishCount(24);
 					break;
 				case 32:
-					num = PlayerEtcItemManager.GetEtcItemIndex(131);
-					num2 = FishManager.GetFishCount(43);
+					haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+					haveMat02 = FishManager.GetFishCount(43);
 					break;
 				}
-				if (num >= CraftUsedList.GetNeedMat01_UsedItem(i))
+				if (haveMat01 >= CraftUsedList.GetNeedMat01_UsedItem(i))
 				{
 					this.lbl_Mat01[i].text = string.Concat(new object[]
 					{
 						"[FFFFFF]",
-						num,
+						haveMat01,
 						"/",
 						CraftUsedList.GetNeedMat01_UsedItem(i)
 					});
@@ -60,17 +60,17 @@ public class CraftUsedList : MonoBehaviour
 					this.lbl_Mat01[i].text = string.Concat(new object[]
 					{
 						"[FF4747]",
-						num,
+						haveMat01,
 						"[FFFFFF]/",
 						CraftUsedList.GetNeedMat01_UsedItem(i)
 					});
 				}
-				if (num2 >= CraftUsedList.GetNeedMat02_UsedItem(i))
+				if (haveMat02 >= CraftUsedList.GetNeedMat02_UsedItem(i))
 				{
 					this.lbl_Mat02[i].text = string.Concat(new object[]
 					{
 						"[FFFFFF]",
-						num2,
+						haveMat02,
 						"/",
 						CraftUsedList.GetNeedMat02_UsedItem(i)
 					});
@@ -80,7 +80,7 @@ public class CraftUsedList : MonoBehaviour
 					this.lbl_Mat02[i].text = string.Concat(new object[]
 					{
 						"[FF4747]",
-						num2,
+						haveMat02,
 						"[FFFFFF]/",
 						CraftUsedList.GetNeedMat02_UsedItem(i)
 					});

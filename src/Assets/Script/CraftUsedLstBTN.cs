@@ -20,34 +20,34 @@ public class CraftUsedLstBTN : MonoBehaviour
 
 	public void InitMaterial(int _index)
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int haveMat01 = 0;
+		int haveMat02 = 0;
+		int haveMat03 = 0;
 		switch (_index)
 		{
 		case 1:
-			num = PlayerEtcItemManager.GetEtcItemIndex(131);
-			num2 = PlayerEtcItemManager.GetEtcItemIndex(1);
+			haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+			haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(1);
 			break;
 		case 2:
-			num = PlayerEtcItemManager.GetEtcItemIndex(131);
-			num2 = FishManager.GetFishCount(3);
+			haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+			haveMat02 = FishManager.GetFishCount(3);
 			break;
 		case 3:
-			num = PlayerEtcItemManager.GetEtcItemIndex(131);
-			num2 = FishManager.GetFishCount(24);
+			haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+			haveMat02 = FishManager.GetFishCount(24);
 			break;
 		case 32:
-			num = PlayerEtcItemManager.GetEtcItemIndex(131);
-			num2 = FishManager.GetFishCount(43);
+			haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(131);
+			haveMat02 = FishManager.GetFishCount(43);
 			break;
 		}
-		if (num >= CraftUsedList.GetNeedMat01_UsedItem(_index))
+		if (haveMat01 >= CraftUsedList.GetNeedMat01_UsedItem(_index))
 		{
 			this.lbl_Mat01.text = string.Concat(new object[]
 			{
 				"[FFFFFF]",
-				num,
+				haveMat01,
 				"/",
 				CraftUsedList.GetNeedMat01_UsedItem(_index)
 			});
@@ -57,17 +57,17 @@ public class CraftUsedLstBTN : MonoBehaviour
 			this.lbl_Mat01.text = string.Concat(new object[]
 			{
 				"[FF4747]",
-				num,
+				haveMat01,
 				"[FFFFFF]/",
 				CraftUsedList.GetNeedMat01_UsedItem(_index)
 			});
 		}
-		if (num2 >= CraftUsedList.GetNeedMat02_UsedItem(_index))
+		if (haveMat02 >= CraftUsedList.GetNeedMat02_UsedItem(_index))
 		{
 			this.lbl_Mat02.text = string.Concat(new object[]
 			{
 				"[FFFFFF]",
-				num2,
+				haveMat02,
 				"/",
 				CraftUsedList.GetNeedMat02_UsedItem(_index)
 			});
@@ -77,7 +77,7 @@ public class CraftUsedLstBTN : MonoBehaviour
 			this.lbl_Mat02.text = string.Concat(new object[]
 			{
 				"[FF4747]",
-				num2,
+				haveMat02,
 				"[FFFFFF]/",
 				CraftUsedList.GetNeedMat02_UsedItem(_index)
 			});

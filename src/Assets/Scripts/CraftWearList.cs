@@ -198,7 +198,7 @@ public class CraftWearList : MonoBehaviour
 
     public void InitMaterials()
     {
-        int nMatIndex01 = 0, nMatIndex02 = 0;
+        int nHaveMat01 = 0, nHaveMat02 = 0;
         for (int i = 1; i < 245; ++i)
         {
 		    if (g_CraftWearList[i] != null && g_CraftWearList[i].activeSelf)
@@ -206,77 +206,77 @@ public class CraftWearList : MonoBehaviour
 				switch (i) 
 				{
 				case 21:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-					nMatIndex02 = TreeManager.GetTreeCount(2);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+					nHaveMat02 = TreeManager.GetTreeCount(2);
 					break;
 				case 22:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-					nMatIndex02 = TreeManager.GetTreeCount(3);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+					nHaveMat02 = TreeManager.GetTreeCount(3);
 					break;
 				case 23:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-					nMatIndex02 = TreeManager.GetTreeCount(4);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+					nHaveMat02 = TreeManager.GetTreeCount(4);
 					break;
 				case 41:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-					nMatIndex02 = TreeManager.GetTreeCount(5);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+					nHaveMat02 = TreeManager.GetTreeCount(5);
 					break;
 				case 42:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-					nMatIndex02 = TreeManager.GetTreeCount(6);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+					nHaveMat02 = TreeManager.GetTreeCount(6);
 					break;
 				case 143:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-					nMatIndex02 = TreeManager.GetTreeCount(2);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+					nHaveMat02 = TreeManager.GetTreeCount(2);
 					break;
 				case 144:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-					nMatIndex02 = TreeManager.GetTreeCount(3);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+					nHaveMat02 = TreeManager.GetTreeCount(3);
 					break;
 				case 145:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-					nMatIndex02 = TreeManager.GetTreeCount(4);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+					nHaveMat02 = TreeManager.GetTreeCount(4);
 					break;
 				case 146:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-					nMatIndex02 = TreeManager.GetTreeCount(5);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+					nHaveMat02 = TreeManager.GetTreeCount(5);
 					break;
 				case 171:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(5);
-                    nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(132);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(5);
+                    nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(132);
 					break;
 				case 172:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(8);
-                    nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(132);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(8);
+                    nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(132);
 					break;
 				case 173:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(11);
-                    nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(132);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(11);
+                    nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(132);
 					break;
 				case 202:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-					nMatIndex02 = TreeManager.GetTreeCount(3);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+					nHaveMat02 = TreeManager.GetTreeCount(3);
 					break;
 				case 203:
-                    nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-                    nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(18);
+                    nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+                    nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(18);
 					break;
 				}
 
 				if (lbl_Mat01[i] != null)
 				{
-					if (nMatIndex01 >= GetNeedMat01_Wear(i))
-						lbl_Mat01[i].text = "[FFFFFF]" + nMatIndex01 + "/" + GetNeedMat01_Wear(i);
+					if (nHaveMat01 >= GetNeedMat01_Wear(i))
+						lbl_Mat01[i].text = "[FFFFFF]" + nHaveMat01 + "/" + GetNeedMat01_Wear(i);
 					else
-						lbl_Mat01[i].text = "[FF4747]" + nMatIndex01 + "[FFFFFF]/" + GetNeedMat01_Wear(i);
+						lbl_Mat01[i].text = "[FF4747]" + nHaveMat01 + "[FFFFFF]/" + GetNeedMat01_Wear(i);
 				}
 				
 				if (lbl_Mat02[i] != null)
 				{
-					if (nMatIndex02 >= GetNeedMat02_Wear(i))
-						lbl_Mat02[i].text = "[FFFFFF]" + nMatIndex02 + "/" + GetNeedMat02_Wear(i);
+					if (nHaveMat02 >= GetNeedMat02_Wear(i))
+						lbl_Mat02[i].text = "[FFFFFF]" + nHaveMat02 + "/" + GetNeedMat02_Wear(i);
 					else
-						lbl_Mat02[i].text = "[FF4747]" + nMatIndex02 + "[FFFFFF]/" + GetNeedMat02_Wear(i);
+						lbl_Mat02[i].text = "[FF4747]" + nHaveMat02 + "[FFFFFF]/" + GetNeedMat02_Wear(i);
 				}
 			}
 		}

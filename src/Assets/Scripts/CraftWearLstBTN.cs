@@ -20,90 +20,90 @@ public class CraftWearLstBTN : MonoBehaviour
 	
 	public void InitMaterial(int _index)
 	{
-		int nMatIndex01 = 0, nMatIndex02 = 0, nMatIndex03 = 0;
+		int nHaveMat01 = 0, nHaveMat02 = 0, nHaveMat03 = 0;
 		switch(_index) 
 		{
 		case 21:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-			nMatIndex02 = TreeManager.GetTreeCount(2);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+			nHaveMat02 = TreeManager.GetTreeCount(2);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 22:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-			nMatIndex02 = TreeManager.GetTreeCount(3);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+			nHaveMat02 = TreeManager.GetTreeCount(3);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 23:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-			nMatIndex02 = TreeManager.GetTreeCount(4);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+			nHaveMat02 = TreeManager.GetTreeCount(4);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 41:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-			nMatIndex02 = TreeManager.GetTreeCount(5);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+			nHaveMat02 = TreeManager.GetTreeCount(5);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 42:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-			nMatIndex02 = TreeManager.GetTreeCount(6);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+			nHaveMat02 = TreeManager.GetTreeCount(6);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 143:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-			nMatIndex02 = TreeManager.GetTreeCount(2);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+			nHaveMat02 = TreeManager.GetTreeCount(2);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 144:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-			nMatIndex02 = TreeManager.GetTreeCount(3);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+			nHaveMat02 = TreeManager.GetTreeCount(3);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 145:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-			nMatIndex02 = TreeManager.GetTreeCount(4);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+			nHaveMat02 = TreeManager.GetTreeCount(4);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 146:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-			nMatIndex02 = TreeManager.GetTreeCount(5);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+			nHaveMat02 = TreeManager.GetTreeCount(5);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 171:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(5);
-            nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(132);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(5);
+            nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(132);
             if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 172:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(8);
-            nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(132);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(8);
+            nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(132);
             if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 173:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(11);
-            nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(132);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(11);
+            nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(132);
             if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 202:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(121);
-			nMatIndex02 = TreeManager.GetTreeCount(3);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(121);
+			nHaveMat02 = TreeManager.GetTreeCount(3);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 203:
-            nMatIndex01 = PlayerEtcItemManager.GetEtcItemIndex(122);
-            nMatIndex02 = PlayerEtcItemManager.GetEtcItemIndex(18);
+            nHaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(122);
+            nHaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(18);
 			if (PlayerWearManager.GetWearIndex(_index) >= 1)
 				_craftWearList.g_CraftComplete[_index].SetActive(true);
 			break;
@@ -111,18 +111,18 @@ public class CraftWearLstBTN : MonoBehaviour
 		
 		if (lbl_Mat01 != null)
 		{
-			if (nMatIndex01 >= CraftWearList.GetNeedMat01_Wear(_index))
-				lbl_Mat01.text = "[FFFFFF]" + nMatIndex01 + "/" + CraftWearList.GetNeedMat01_Wear(_index);
+			if (nHaveMat01 >= CraftWearList.GetNeedMat01_Wear(_index))
+				lbl_Mat01.text = "[FFFFFF]" + nHaveMat01 + "/" + CraftWearList.GetNeedMat01_Wear(_index);
 			else
-				lbl_Mat01.text = "[FF4747]" + nMatIndex01 + "[FFFFFF]/" + CraftWearList.GetNeedMat01_Wear(_index);
+				lbl_Mat01.text = "[FF4747]" + nHaveMat01 + "[FFFFFF]/" + CraftWearList.GetNeedMat01_Wear(_index);
 		}
 		
 		if (lbl_Mat02 != null)
 		{
-			if (nMatIndex02 >= CraftWearList.GetNeedMat02_Wear(_index))
-				lbl_Mat02.text = "[FFFFFF]" + nMatIndex02 + "/" + CraftWearList.GetNeedMat02_Wear(_index);
+			if (nHaveMat02 >= CraftWearList.GetNeedMat02_Wear(_index))
+				lbl_Mat02.text = "[FFFFFF]" + nHaveMat02 + "/" + CraftWearList.GetNeedMat02_Wear(_index);
 			else
-				lbl_Mat02.text = "[FF4747]" + nMatIndex02 + "[FFFFFF]/" + CraftWearList.GetNeedMat02_Wear(_index);
+				lbl_Mat02.text = "[FF4747]" + nHaveMat02 + "[FFFFFF]/" + CraftWearList.GetNeedMat02_Wear(_index);
 		}
 	}
 

@@ -103,36 +103,36 @@ public class FoodManager : MonoBehaviour {
 
 
 		int k = 0;
-		int j = 0;
-		int l = 0;
+		int haveMat01 = 0;
+		int haveMat02 = 0;
 
 		k = 1;
-		j = PlayerEtcItemManager.GetEtcItemIndex(1);
+		haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(1);
 		
-		if(j >= m_iGetFoodMakeCnt_Mat01[k])
-			lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+		if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+			lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 		else
-			lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+			lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 
-		l = PlayerEtcItemManager.GetEtcItemIndex(133);
-		if(l >= m_iGetFoodMakeCnt_Mat02[k])
-			lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+		haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(133);
+		if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+			lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 		else
-			lbl_MatCnt02[k].text = "[FF4747]" + l + "[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+			lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 + "[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 
 		k = 2;
-		j = FishManager.GetFishCount(3);
+		haveMat01 = FishManager.GetFishCount(3);
 		
-		if(j >= m_iGetFoodMakeCnt_Mat01[k])
-			lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+		if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+			lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 		else
-			lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+			lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 		
-		l = PlayerEtcItemManager.GetEtcItemIndex(133);
-		if(l >= m_iGetFoodMakeCnt_Mat02[k])
-			lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+		haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(133);
+		if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+			lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 		else
-			lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+			lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 
 
 
@@ -146,157 +146,157 @@ public class FoodManager : MonoBehaviour {
 				{
 					k = 3;
 					g_FoodList[k].SetActive(true);
-					j = FishManager.GetFishCount(21);
+					haveMat01 = FishManager.GetFishCount(21);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(4);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l + "/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(4);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 + "/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 				if(_lv >= 6)
 				{
 					k = 4;
 					g_FoodList[k].SetActive(true);
-					j = FishManager.GetFishCount(23);
+					haveMat01 = FishManager.GetFishCount(23);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(133);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(133);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 				if(_lv >= 10)
 				{
 					k = 5;
 					g_FoodList[k].SetActive(true);
-					j = FishManager.GetFishCount(24);
+					haveMat01 = FishManager.GetFishCount(24);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(134);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(134);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 				if(_lv >= 15)
 				{
 					k = 6;
 					g_FoodList[k].SetActive(true);
-					j = FishManager.GetFishCount(22);
+					haveMat01 = FishManager.GetFishCount(22);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(133);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(133);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 				if(_lv >= 20)
 				{
 					k = 7;
 					g_FoodList[k].SetActive(true);
-					j = PlayerEtcItemManager.GetEtcItemIndex(9);
+					haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(9);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 
-					l = PlayerEtcItemManager.GetEtcItemIndex(134);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(134);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 				if(_lv >= 27)
 				{
 					k = 8;
 					g_FoodList[k].SetActive(true);
-					j = FishManager.GetFishCount(27);
+					haveMat01 = FishManager.GetFishCount(27);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(4);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(4);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 
 				if(_lv >= 35)
 				{
 					k = 11;
 					g_FoodList[k].SetActive(true);
-					j = PlayerEtcItemManager.GetEtcItemIndex(13);
+					haveMat01 = PlayerEtcItemManager.GetEtcItemIndex(13);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(4);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(4);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 
 				if(_lv >= 45)
 				{
 					k = 12;
 					g_FoodList[k].SetActive(true);
-					j = FishManager.GetFishCount(42);
+					haveMat01 = FishManager.GetFishCount(42);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(134);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(134);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 
 				if(_lv >= 55)
 				{
 					k = 13;
 					g_FoodList[k].SetActive(true);
-					j = FishManager.GetFishCount(44);
+					haveMat01 = FishManager.GetFishCount(44);
 					
-					if(j >= m_iGetFoodMakeCnt_Mat01[k])
-						lbl_MatCnt01[k].text = "[FFFFFF]" + j +"/"+ m_iGetFoodMakeCnt_Mat01[k];
+					if(haveMat01 >= m_iGetFoodMakeCnt_Mat01[k])
+						lbl_MatCnt01[k].text = "[FFFFFF]" + haveMat01 +"/"+ m_iGetFoodMakeCnt_Mat01[k];
 					else
-						lbl_MatCnt01[k].text = "[FF4747]" + j +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
+						lbl_MatCnt01[k].text = "[FF4747]" + haveMat01 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat01[k];
 					
-					l = PlayerEtcItemManager.GetEtcItemIndex(126);
-					if(l >= m_iGetFoodMakeCnt_Mat02[k])
-						lbl_MatCnt02[k].text = "[FFFFFF]" + l +"/"+ m_iGetFoodMakeCnt_Mat02[k];
+					haveMat02 = PlayerEtcItemManager.GetEtcItemIndex(126);
+					if(haveMat02 >= m_iGetFoodMakeCnt_Mat02[k])
+						lbl_MatCnt02[k].text = "[FFFFFF]" + haveMat02 +"/"+ m_iGetFoodMakeCnt_Mat02[k];
 					else
-						lbl_MatCnt02[k].text = "[FF4747]" + l +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
+						lbl_MatCnt02[k].text = "[FF4747]" + haveMat02 +"[FFFFFF]/"+ m_iGetFoodMakeCnt_Mat02[k];
 				}
 
 

@@ -123,8 +123,8 @@ public class TreeManager : MonoBehaviour {
 
 	}
 
-	public static int GetTreeCount(int _rockIndex){
-		switch(_rockIndex){
+	public static int GetTreeCount(int _treeIndex){
+		switch(_treeIndex){
 		case 1 :
 			return TREE_COUNT_01;
 		case 2 :

@@ -608,14 +608,14 @@ public class myPlayer : MonoBehaviour
 		
 		PLAYER_EXP += _getExp;
 		
-		int Currentexp = PLAYER_EXP;//현재 경험치
+		int TotalExp = PLAYER_EXP;//현재 경험치
 		
 		int MaxExp = 0;
 		int CurrentExp = 0;
 
 		for(int i = 0; i<Exp_Table.Length - 1 ; i++)
 		{	
-			if(Exp_Table[i]<=Currentexp)
+			if(Exp_Table[i]<=TotalExp)
 			{
 				Level = i+2;	
 				
@@ -628,7 +628,7 @@ public class myPlayer : MonoBehaviour
 		
 		if(TempLevel >= 2)
 		{
-			CurrentExp = Currentexp - Exp_Table[TempLevel-2];
+			CurrentExp = TotalExp - Exp_Table[TempLevel-2];
 			
 			if(TempLevel >= Exp_Table.Length)
 				PLAYER_LEVEL = Exp_Table.Length;
@@ -638,7 +638,7 @@ public class myPlayer : MonoBehaviour
 		}
 		else
 		{			
-			CurrentExp = Currentexp;
+			CurrentExp = TotalExp;
 			MaxExp = Exp_Table[TempLevel-1];
 		}
 		

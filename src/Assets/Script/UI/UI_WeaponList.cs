@@ -14,7 +14,7 @@ public class UI_WeaponList : MonoBehaviour
 	public UILabel lbl_UpgradeProb;
 	public UILabel lbl_OreNeedCount;
 	
-	private GameObject lstWeaponItem;
+	private GameObject weaponItem;
 	public NextTutorial _nextTutorial;
 	
 	public GameObject[] g_WeaponList = new GameObject[250];
@@ -109,7 +109,7 @@ public class UI_WeaponList : MonoBehaviour
 				int WeaponCnt = PlayerWeaponManager.GetWeaponIndex(i);
 				if(WeaponCnt > 0)
 				{
-					lstWeaponItem = Instantiate(g_WeaponList[i]) as GameObject;
+					weaponItem = Instantiate(g_WeaponList[i]) as GameObject;
 					SetMake(i);
 				}
 			}
@@ -118,19 +118,19 @@ public class UI_WeaponList : MonoBehaviour
 	
 	void SetMake(int itemIndex)
 	{
-		lstWeaponItem.transform.parent = t_Parent;
-		lstWeaponItem.transform.localScale = Vector3.one;
-		lstWeaponItem.transform.localPosition = new Vector3(74*(lst_WeaponItem.Count % 4),-74*(lst_WeaponItem.Count/4),0);
-		(lstWeaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon)._inventory = _inventory;
+		weaponItem.transform.parent = t_Parent;
+		weaponItem.transform.localScale = Vector3.one;
+		weaponItem.transform.localPosition = new Vector3(74*(lst_WeaponItem.Count % 4),-74*(lst_WeaponItem.Count/4),0);
+		(weaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon)._inventory = _inventory;
 		
-		g_WeaponSelect[itemIndex] = (lstWeaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon).g_SelectImage;
-		g_WeaponEquip[itemIndex] = (lstWeaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon).g_EquipImage;
+		g_WeaponSelect[itemIndex] = (weaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon).g_SelectImage;
+		g_WeaponEquip[itemIndex] = (weaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon).g_EquipImage;
 		
-		lst_WeaponItem.Add( lstWeaponItem );
+		lst_WeaponItem.Add( weaponItem );
 
 		if(TutorialManager.m_iTutorialStep >= 1 && itemIndex == 1)
 		{
-			_nextTutorial._invenBTN_Weapon = (lstWeaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon) ;
+			_nextTutorial._invenBTN_Weapon = (weaponItem.GetComponent("InvenBTN_Weapon")as InvenBTN_Weapon) ;
 		}
 
 	}

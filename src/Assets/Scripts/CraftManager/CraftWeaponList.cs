@@ -218,9 +218,9 @@ public class CraftWeaponList : MonoBehaviour
 
 	public void InitMaterials()
 	{
-		int NeedMat01 = 0;
-		int NeedMat02 = 0;
-		int NeedMat03 = 0;
+		int HaveMat01 = 0;
+		int HaveMat02 = 0;
+		int HaveMat03 = 0;
 
 		for(int i = 1; i < 230; i++)
 		{
@@ -229,96 +229,96 @@ public class CraftWeaponList : MonoBehaviour
 				switch(i)
 				{
 				case 1://총기1(기본장)
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(1);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(1);
 					break;
 				case 21://총기2(25성장장)
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(1);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(1);
 					break;
 				case 22://총기3(27성장장)
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(2);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(2);
 					break;
 				case 23: 
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 =	PlayerEtcItemManager.GetEtcItemIndex(12);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 =	PlayerEtcItemManager.GetEtcItemIndex(12);
 					break;
 				case 41://낚싯대2(45성장장)
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-					NeedMat02 = RockManager.GetRockCount(3);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+					HaveMat02 = RockManager.GetRockCount(3);
 					break;
 				case 42://낚싯대3(47성장장)
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-					NeedMat02 = RockManager.GetRockCount(3);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+					HaveMat02 = RockManager.GetRockCount(3);
 					break;
 				case 43: 
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-					NeedMat02 = FishManager.GetFishCount(26);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+					HaveMat02 = FishManager.GetFishCount(26);
 					break;
 				case 61://총기4(63성장장)
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
-					NeedMat02 = RockManager.GetRockCount(4);
-					NeedMat03 = PlayerEtcItemManager.GetEtcItemIndex(181);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
+					HaveMat02 = RockManager.GetRockCount(4);
+					HaveMat03 = PlayerEtcItemManager.GetEtcItemIndex(181);
 					break;
 				case 62://총기5(65성장장)
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
-					NeedMat02 = RockManager.GetRockCount(5);
-					NeedMat03 = PlayerEtcItemManager.GetEtcItemIndex(182);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
+					HaveMat02 = RockManager.GetRockCount(5);
+					HaveMat03 = PlayerEtcItemManager.GetEtcItemIndex(182);
 					break;
 				case 111:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(2);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(2);
 					break;
 				case 112:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(5);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(5);
 					break;
 				case 121:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-					NeedMat02 = RockManager.GetRockCount(9);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+					HaveMat02 = RockManager.GetRockCount(9);
 					break;
 				case 161:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(2);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(2);
 					break;
 				case 162:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(5);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(5);
 					break;
 				case 171:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-					NeedMat02 = RockManager.GetRockCount(9);			
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+					HaveMat02 = RockManager.GetRockCount(9);			
 					break;
 				case 211:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(2);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(2);
 					break;
 				case 212:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-					NeedMat02 = RockManager.GetRockCount(5);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+					HaveMat02 = RockManager.GetRockCount(5);
 					break;
 				case 221:
-					NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-					NeedMat02 = RockManager.GetRockCount(9);
+					HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+					HaveMat02 = RockManager.GetRockCount(9);
 					break;
 				}
-				if(NeedMat01 >= GetNeedMat01_Weapon(i))
-					lbl_Mat01[i].text = "[FFFFFF]" + NeedMat01 + "/" + GetNeedMat01_Weapon(i);
+				if(HaveMat01 >= GetNeedMat01_Weapon(i))
+					lbl_Mat01[i].text = "[FFFFFF]" + HaveMat01 + "/" + GetNeedMat01_Weapon(i);
 				else
-					lbl_Mat01[i].text = "[FF4747]" + NeedMat01 + "[FFFFFF]" + "/" + GetNeedMat01_Weapon(i);
+					lbl_Mat01[i].text = "[FF4747]" + HaveMat01 + "[FFFFFF]" + "/" + GetNeedMat01_Weapon(i);
 				
-				if(NeedMat02 >= GetNeedMat02_Weapon(i))
-					lbl_Mat02[i].text = "[FFFFFF]" + NeedMat02 + "/" + GetNeedMat02_Weapon(i);
+				if(HaveMat02 >= GetNeedMat02_Weapon(i))
+					lbl_Mat02[i].text = "[FFFFFF]" + HaveMat02 + "/" + GetNeedMat02_Weapon(i);
 				else
-					lbl_Mat02[i].text = "[FF4747]" + NeedMat02 + "[FFFFFF]" + "/" + GetNeedMat02_Weapon(i);
+					lbl_Mat02[i].text = "[FF4747]" + HaveMat02 + "[FFFFFF]" + "/" + GetNeedMat02_Weapon(i);
 
 				if(lbl_Mat03[i] != null)
 				{
-					if(NeedMat03 >= GetNeedMat03_Weapon(i))
-						lbl_Mat03[i].text = "[FFFFFF]" + NeedMat03 + "/" + GetNeedMat03_Weapon(i);
+					if(HaveMat03 >= GetNeedMat03_Weapon(i))
+						lbl_Mat03[i].text = "[FFFFFF]" + HaveMat03 + "/" + GetNeedMat03_Weapon(i);
 					else
-						lbl_Mat03[i].text = "[FF4747]" + NeedMat03 + "[FFFFFF]" + "/" + GetNeedMat03_Weapon(i);
+						lbl_Mat03[i].text = "[FF4747]" + HaveMat03 + "[FFFFFF]" + "/" + GetNeedMat03_Weapon(i);
 				}
 			}
 		}

@@ -28,158 +28,158 @@ public class CraftWeaponLstBTN : MonoBehaviour
 
 	public void InitMaterial(int _index)
 	{
-		int NeedMat01 = 0;
-		int NeedMat02 = 0;
-		int NeedMat03 = 0;
+		int HaveMat01 = 0;
+		int HaveMat02 = 0;
+		int HaveMat03 = 0;
 
 		switch(_index)
 		{
 		case 1://총기1(기본장)
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(1);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(1);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 21://총기2(25성장장)
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(1);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(1);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 22://총기3(27성장장)
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(2);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(2);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 23: //해머
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = PlayerEtcItemManager.GetEtcItemIndex(12);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = PlayerEtcItemManager.GetEtcItemIndex(12);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 41://낚싯대2(45성장장)
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-			NeedMat02 = RockManager.GetRockCount(3);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+			HaveMat02 = RockManager.GetRockCount(3);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 42://낚싯대3(47성장장)
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-			NeedMat02 = RockManager.GetRockCount(3);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+			HaveMat02 = RockManager.GetRockCount(3);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 43: 
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-			NeedMat02 = FishManager.GetFishCount(26);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+			HaveMat02 = FishManager.GetFishCount(26);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 61://총기4(63성장장)
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
-			NeedMat02 = RockManager.GetRockCount(4);
-			NeedMat03 = PlayerEtcItemManager.GetEtcItemIndex(181);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
+			HaveMat02 = RockManager.GetRockCount(4);
+			HaveMat03 = PlayerEtcItemManager.GetEtcItemIndex(181);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 62://총기5(65성장장)
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
-			NeedMat02 = RockManager.GetRockCount(5);
-			NeedMat03 = PlayerEtcItemManager.GetEtcItemIndex(182);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(127);
+			HaveMat02 = RockManager.GetRockCount(5);
+			HaveMat03 = PlayerEtcItemManager.GetEtcItemIndex(182);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 111:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(2);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(2);
 
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 112:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(5);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(5);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 121:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-			NeedMat02 = RockManager.GetRockCount(9);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+			HaveMat02 = RockManager.GetRockCount(9);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 161:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(2);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(2);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 162:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(5);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(5);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 171:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-			NeedMat02 = RockManager.GetRockCount(9);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+			HaveMat02 = RockManager.GetRockCount(9);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 211:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(2);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(2);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 212:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
-			NeedMat02 = RockManager.GetRockCount(5);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(125);
+			HaveMat02 = RockManager.GetRockCount(5);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		case 221:
-			NeedMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
-			NeedMat02 = RockManager.GetRockCount(9);
+			HaveMat01 = PlayerEtcItemManager.GetEtcItemIndex(126);
+			HaveMat02 = RockManager.GetRockCount(9);
 			
 			if(PlayerWeaponManager.GetWeaponIndex(_index) >= 1)
 				_craftWeaponList.g_CraftComplete[_index].SetActive(true);
 			break;
 		}
 
-		if(NeedMat01 >= CraftWeaponList.GetNeedMat01_Weapon(_index))
-			lbl_Mat01.text = "[FFFFFF]" + NeedMat01 + "/" + CraftWeaponList.GetNeedMat01_Weapon(_index);
+		if(HaveMat01 >= CraftWeaponList.GetNeedMat01_Weapon(_index))
+			lbl_Mat01.text = "[FFFFFF]" + HaveMat01 + "/" + CraftWeaponList.GetNeedMat01_Weapon(_index);
 		else
-			lbl_Mat01.text = "[FF4747]" + NeedMat01 + "[FFFFFF]" + "/" + CraftWeaponList.GetNeedMat01_Weapon(_index);
+			lbl_Mat01.text = "[FF4747]" + HaveMat01 + "[FFFFFF]" + "/" + CraftWeaponList.GetNeedMat01_Weapon(_index);
 		
-		if(NeedMat02 >= CraftWeaponList.GetNeedMat02_Weapon(_index))
-			lbl_Mat02.text = "[FFFFFF]" + NeedMat02 + "/" + CraftWeaponList.GetNeedMat02_Weapon(_index);
+		if(HaveMat02 >= CraftWeaponList.GetNeedMat02_Weapon(_index))
+			lbl_Mat02.text = "[FFFFFF]" + HaveMat02 + "/" + CraftWeaponList.GetNeedMat02_Weapon(_index);
 		else
-			lbl_Mat02.text = "[FF4747]" + NeedMat02 + "[FFFFFF]" + "/" + CraftWeaponList.GetNeedMat02_Weapon(_index);
+			lbl_Mat02.text = "[FF4747]" + HaveMat02 + "[FFFFFF]" + "/" + CraftWeaponList.GetNeedMat02_Weapon(_index);
 
 		if(lbl_Mat03 != null)
 		{
-			if(NeedMat03 >= CraftWeaponList.GetNeedMat03_Weapon(_index))
-				lbl_Mat03.text = "[FFFFFF]" + NeedMat03 + "/" + CraftWeaponList.GetNeedMat03_Weapon(_index);
+			if(HaveMat03 >= CraftWeaponList.GetNeedMat03_Weapon(_index))
+				lbl_Mat03.text = "[FFFFFF]" + HaveMat03 + "/" + CraftWeaponList.GetNeedMat03_Weapon(_index);
 			else
-				lbl_Mat03.text = "[FF4747]" + NeedMat03 + "[FFFFFF]" + "/" + CraftWeaponList.GetNeedMat03_Weapon(_index);
+				lbl_Mat03.text = "[FF4747]" + HaveMat03 + "[FFFFFF]" + "/" + CraftWeaponList.GetNeedMat03_Weapon(_index);
 		}
 	}
 

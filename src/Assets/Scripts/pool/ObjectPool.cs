@@ -377,10 +377,10 @@ public class ObjectPool : MonoBehaviour
         GameObject OutputNAMEOBJ = g_Object[iObjectCount];
 		UILabel OutputNAME;
 		
-		TweenPosition yuzas = OutputNAMEOBJ.GetComponent <TweenPosition> ();
+		TweenPosition OutPut_Position = OutputNAMEOBJ.GetComponent <TweenPosition> ();
 
-        yuzas.from = new Vector3(tweenMakePos.x, 7.0f , tweenMakePos.z);
-        yuzas.to = new Vector3(tweenMakePos.x, 25.0f, tweenMakePos.z);
+        OutPut_Position.from = new Vector3(tweenMakePos.x, 7.0f , tweenMakePos.z);
+        OutPut_Position.to = new Vector3(tweenMakePos.x, 25.0f, tweenMakePos.z);
 
 		OutputNAMEOBJ.SetActive(false);
 		OutputNAMEOBJ.SetActive(true);                                                                                                                                                                                                                                                                                  
@@ -390,23 +390,23 @@ public class ObjectPool : MonoBehaviour
 			iObjectCount = 0;
 		}
         OutputNAME = OutputNAMEOBJ.GetComponent<UILabel>();
-        TweenScale plus = OutputNAME.GetComponent<TweenScale>();
+        TweenScale shootScale = OutputNAME.GetComponent<TweenScale>();
 
         if (iattackType == (int)MY_SPECIAL_DAMAGE.NORMAL)
         {
 		    OutputNAME.text = str ;
-            plus.ResetToBeginning();
-            plus.enabled = true;
-            plus.from = new Vector3(0.19f, 0.19f, 0.19f);
+            shootScale.ResetToBeginning();
+            shootScale.enabled = true;
+            shootScale.from = new Vector3(0.19f, 0.19f, 0.19f);
             OutputNAME.gradientTop = new Color(1.0f, 0.06666667f, 0.06666667f);
             OutputNAME.gradientBottom = new Color(0.9450981f, 1.0f, 0.0f);
         }
         else if (iattackType == (int)MY_SPECIAL_DAMAGE.CIRTICAL)
         {
             OutputNAME.text = str + "!";
-            plus.ResetToBeginning();
-            plus.enabled = true;
-            plus.from = new Vector3(0.26f, 0.26f, 0.26f);
+            shootScale.ResetToBeginning();
+            shootScale.enabled = true;
+            shootScale.from = new Vector3(0.26f, 0.26f, 0.26f);
             OutputNAME.gradientTop = new Color(1.0f, 0.06666667f, 0.06666667f);
             OutputNAME.gradientBottom = new Color(0.54901963f, 0.0f, 0.0f);
         }
@@ -414,9 +414,9 @@ public class ObjectPool : MonoBehaviour
         else if (iattackType == (int)MY_SPECIAL_DAMAGE.COMBO)
         {
             OutputNAME.text = "+" + str;
-            plus.ResetToBeginning();
-            plus.enabled = true;
-            plus.from = new Vector3(0.2f, 0.2f, 0.2f);
+            shootScale.ResetToBeginning();
+            shootScale.enabled = true;
+            shootScale.from = new Vector3(0.2f, 0.2f, 0.2f);
             OutputNAME.gradientTop = new Color(1.0f, 0.0f, 0.9294117f);
             OutputNAME.gradientBottom = new Color(1.0f, 0.78431374f, 1.0f);
         }

@@ -366,9 +366,9 @@ public class PlayerEquipManager : MonoBehaviour
 		{
 			_commonInfo.InitInfoDamDef();
 		}
-		int num = 0;
-		num = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
-		g_WeaponContainer.transform.parent = t_WeaponParent[num];
+		int wearModelIndex = 0;
+		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		g_WeaponContainer.transform.parent = t_WeaponParent[wearModelIndex];
 		g_WeaponContainer.transform.localPosition = Vector3.zero;
 		g_WeaponContainer.transform.localEulerAngles = Vector3.zero;
 		g_WeaponContainer.transform.localScale = Vector3.one;
@@ -431,10 +431,10 @@ public class PlayerEquipManager : MonoBehaviour
 			g_Wear[_headIndex].SetActive(true);
 		}
 		PlayerWearManager.SetHeadEquipIndex(_headIndex);
-		int num = 0;
-		num = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		int wearModelIndex = 0;
+		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
 		PlayerWearManager.GetHeadEquipIndex();
-		g_HeadContainer.transform.parent = t_HeadDecoParent[num];
+		g_HeadContainer.transform.parent = t_HeadDecoParent[wearModelIndex];
 		g_HeadContainer.transform.localPosition = Vector3.zero;
 		g_HeadContainer.transform.localEulerAngles = Vector3.zero;
 		g_HeadContainer.transform.localScale = Vector3.one;
@@ -464,10 +464,10 @@ public class PlayerEquipManager : MonoBehaviour
 			g_Wear[_decoIndex].SetActive(true);
 		}
 		PlayerWearManager.SetDecoEquipIndex(_decoIndex);
-		int num = 0;
-		num = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		int wearModelIndex = 0;
+		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
 		PlayerWearManager.GetDecoEquipIndex();
-		g_DecoContainer.transform.parent = t_HeadDecoParent[num];
+		g_DecoContainer.transform.parent = t_HeadDecoParent[wearModelIndex];
 		g_DecoContainer.transform.localPosition = Vector3.zero;
 		g_DecoContainer.transform.localEulerAngles = Vector3.zero;
 		g_DecoContainer.transform.localScale = Vector3.one;
@@ -497,10 +497,10 @@ public class PlayerEquipManager : MonoBehaviour
 			g_Wear[_wingIndex].SetActive(true);
 		}
 		PlayerWearManager.SetWingEquipIndex(_wingIndex);
-		int num = 0;
-		num = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		int wearModelIndex = 0;
+		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
 		PlayerWearManager.GetWingEquipIndex();
-		g_WingContainer.transform.parent = t_WingParent[num];
+		g_WingContainer.transform.parent = t_WingParent[wearModelIndex];
 		g_WingContainer.transform.localPosition = Vector3.zero;
 		g_WingContainer.transform.localEulerAngles = Vector3.zero;
 		g_WingContainer.transform.localScale = Vector3.one;
