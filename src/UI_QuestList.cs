@@ -29,7 +29,6 @@ public class UI_QuestList : MonoBehaviour
 			iCurrentQuestState = QuestTalkManager.QUEST_STATE_01;
 			lbl_QuestName.text = QuestText.str_KingNPC_QuestName_QUESTLIST[Mathf.Abs(iCurrentQuestState) - 2];
 			lbl_QuestDetail.text = Utility.StringCut(QuestText.str_KingNPC_QuestDetail_QUESTLIST[Mathf.Abs(iCurrentQuestState) - 2], 24);
-			int curQuestState = Mathf.Abs(iCurrentQuestState) - 1;
 			int HaveHouse =  BuildManager.HOUSE_UPGRADE_CNT;
 			int NeedHouse =  13;
 
@@ -247,7 +246,6 @@ public class UI_QuestList : MonoBehaviour
 			_UIQuestManager.lbl_QuestName.text = QuestText.str_KingNPC_QuestName_QUESTLIST[Mathf.Abs(iCurrentQuestState) - 2];
 			_UIQuestManager.lbl_QuestDetail.text = QuestText.str_KingNPC_QuestDetail_QUESTLIST[Mathf.Abs(iCurrentQuestState) - 2];
 
-			int curQuestState = Mathf.Abs(iCurrentQuestState) - 1;
 			int HaveHouse =  BuildManager.HOUSE_UPGRADE_CNT;
 			int NeedHouse =  13;
 

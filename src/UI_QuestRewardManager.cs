@@ -40,7 +40,6 @@ public class UI_QuestRewardManager : MonoBehaviour {
 	private IEnumerator _SetQuestReward(int exp, int gold, int jewel, int medal, int recipe, int item)
 	{
 		float delay = .4f;
-		int itemCount = 0;
 		g_Reward_EXP01.transform.localPosition = new Vector3(1555f, 100f, 0f);
 		g_Reward_GOLD02.transform.localPosition = new Vector3(1555f, 45f, 0f);
 		g_Reward_JEWEL02.transform.localPosition = new Vector3(1555f, 45f, 0f);

@@ -8,8 +8,7 @@ public class UI_WantedConfirm : MonoBehaviour {
 
 	private void OnClick()
 	{
-		int QUEST_STATE_02_BUG = QuestTalkManager.QUEST_STATE_02;
-		int state02 = Mathf.Abs(QUEST_STATE_02_BUG);
+		int state02 = Mathf.Abs(QuestTalkManager.QUEST_STATE_02);
 		Sound_Effect_Seven.Instance.SOUNDPLAY_EFFECT("SFX_Button_Yes");
 		_myCharacter.g_QuestNewImage.SetActive(true);
 		QuestTalkManager.QUEST_STATE_02 = -state02;

@@ -31,8 +31,7 @@ public class UI_WantedManager : MonoBehaviour {
 
 	private void InitWanted()
 	{
-		int QUEST_STATE_02_BUG = QuestTalkManager.QUEST_STATE_02;
-		int state02 = Mathf.Abs(QUEST_STATE_02_BUG);
+		int state02 = Mathf.Abs(QuestTalkManager.QUEST_STATE_02);
 		
 		sprite_EnemyImage.spriteName = QuestText.iHunterEnemyThumbName[state02 - 1];
 		lbl_EnemyNameCnt.text = QuestText.str_HunterQuestText[state02 - 1];

@@ -14,8 +14,7 @@ public class UI_WantedRewardBTN : MonoBehaviour {
 
 	private void OnClick()
 	{
-		int QUEST_STATE_02_BUG = QuestTalkManager.QUEST_STATE_02;
-		int state02 = Mathf.Abs(QUEST_STATE_02_BUG);
+		int state02 = Mathf.Abs(QuestTalkManager.QUEST_STATE_02);
 
 		_questRewardManager.SetQuestReward(QuestText.HunterNPC_Reward_EXP[state02 - 1], 
 		                                        0, 

@@ -186,7 +186,6 @@ public class EnemyManager : MonoBehaviour {
 
 	IEnumerator _bossEnemyDelay18()
 	{
-		int bossIndex = 1;
 		yield return  new WaitForSeconds(MIDDLE_ENEMY_TIME[18 - 1]);
 		m_bMiddleEnemyMakeState[17] = true;
 	}

@@ -44,8 +44,7 @@ public class PopupManager : MonoBehaviour {
                 if (_instance == null)
                 {
                     Debug.Log("UserInfo Instance Create");
-                    GameObject profilesManager_GameObject = new GameObject("PopupManager");
-                    _instance = profilesManager_GameObject.AddComponent<PopupManager>();
+                    _instance = new GameObject("PopupManager").AddComponent<PopupManager>();
                 }
             }	
             return _instance;

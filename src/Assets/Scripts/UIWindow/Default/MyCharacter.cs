@@ -472,8 +472,7 @@ public class MyCharacter : MonoBehaviour {
 
                     //------------------------------------
 
-                    WaterInfo _waterIndex = g_hit.GetComponent<WaterInfo>();        
-                    WaterManager.m_iCurrentOceanIndex = _waterIndex.warterIndex;
+                    WaterManager.m_iCurrentOceanIndex = g_hit.GetComponent<WaterInfo>().warterIndex;
                     
 
                     FishStartGauge.v3_FishingPotintPos = new Vector3(hit.point.x, hit.point.y, hit.point.z);

@@ -126,7 +126,6 @@ public class PlayerEquipManager : MonoBehaviour
 				_commonInfo.SetProfileImage();
 			}
 			PlayerWearManager.SetCostumeEquipIndex(_wearIndex);
-			int costumeEquipIndex = PlayerWearManager.GetCostumeEquipIndex();
 		}
 		if (_commonInfo != null)
 		{
@@ -433,7 +432,6 @@ public class PlayerEquipManager : MonoBehaviour
 		PlayerWearManager.SetHeadEquipIndex(_headIndex);
 		int wearModelIndex = 0;
 		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
-		PlayerWearManager.GetHeadEquipIndex();
 		g_HeadContainer.transform.parent = t_HeadDecoParent[wearModelIndex];
 		g_HeadContainer.transform.localPosition = Vector3.zero;
 		g_HeadContainer.transform.localEulerAngles = Vector3.zero;
@@ -466,7 +464,6 @@ public class PlayerEquipManager : MonoBehaviour
 		PlayerWearManager.SetDecoEquipIndex(_decoIndex);
 		int wearModelIndex = 0;
 		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
-		PlayerWearManager.GetDecoEquipIndex();
 		g_DecoContainer.transform.parent = t_HeadDecoParent[wearModelIndex];
 		g_DecoContainer.transform.localPosition = Vector3.zero;
 		g_DecoContainer.transform.localEulerAngles = Vector3.zero;
@@ -499,7 +496,6 @@ public class PlayerEquipManager : MonoBehaviour
 		PlayerWearManager.SetWingEquipIndex(_wingIndex);
 		int wearModelIndex = 0;
 		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
-		PlayerWearManager.GetWingEquipIndex();
 		g_WingContainer.transform.parent = t_WingParent[wearModelIndex];
 		g_WingContainer.transform.localPosition = Vector3.zero;
 		g_WingContainer.transform.localEulerAngles = Vector3.zero;
