@@ -29,7 +29,7 @@ public class IntroManager : MonoBehaviour {
 		Input.multiTouchEnabled = true;
 		QualitySettings.vSyncCount = 0;
 		Application.targetFrameRate = 40;
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 		DontDestroyOnLoad(g_Global);
 		DontDestroyOnLoad(g_BGMSOUND);

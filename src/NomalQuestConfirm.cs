@@ -513,7 +513,7 @@ public class NomalQuestConfirm : MonoBehaviour
 
                     MyCharacter.m_myCharacter._myPlayer.SetHp(PlayerInfo.GetPlayerHP());
                 }
-                else if (Global.MY_GOLD >= 200)
+                else if (Global.MY_GOLD >= (int)GOLD.GOLD_DEATHHEAL)
                 {
                     Sound_Effect_Seven.Instance.SOUNDPLAY_EFFECT("deduct_mileage");
 

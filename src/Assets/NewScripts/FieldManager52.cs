@@ -43,7 +43,7 @@ public class FieldManager52 : MonoBehaviour
         Input.multiTouchEnabled = true;
         QualitySettings.vSyncCount = 0;
         Application.targetFrameRate = 40;
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         Time.timeScale = 1;
 
         if (GameObject.Find("Global") != null)

@@ -41,7 +41,7 @@ public class FieldManager53 : MonoBehaviour
         Input.multiTouchEnabled = true;
         QualitySettings.vSyncCount = 0;
         Application.targetFrameRate = 40;
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         Time.timeScale = 1;
 
         if (GameObject.Find("Global") != null)

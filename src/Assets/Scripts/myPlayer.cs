@@ -544,7 +544,7 @@ public class myPlayer : MonoBehaviour
 	public int GetBonusFatigueExp(int lv)
 	{
 		int TempValue = 0;
-		TempValue = (int)(20 + lv*5);
+		TempValue = 20 + lv*5;
 		
 		if(TempValue >= 120)
 			TempValue = 120;

@@ -475,7 +475,7 @@ public class ObjectPool : MonoBehaviour
         }
         else if (Textcolor == "green")
         {
-			OutputNAME.gradientTop = OutputNAME.gradientTop = new Color(0f,0.9215686f,0f);
+			OutputNAME.gradientTop = new Color(0f,0.9215686f,0f);
 			OutputNAME.gradientBottom = new Color(0.9450981f, 1.0f, 0.0f);
 			
 			shootScale.enabled = true;

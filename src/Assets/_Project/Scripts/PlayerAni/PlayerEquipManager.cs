@@ -365,8 +365,7 @@ public class PlayerEquipManager : MonoBehaviour
 		{
 			_commonInfo.InitInfoDamDef();
 		}
-		int wearModelIndex = 0;
-		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		int wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
 		g_WeaponContainer.transform.parent = t_WeaponParent[wearModelIndex];
 		g_WeaponContainer.transform.localPosition = Vector3.zero;
 		g_WeaponContainer.transform.localEulerAngles = Vector3.zero;
@@ -430,8 +429,7 @@ public class PlayerEquipManager : MonoBehaviour
 			g_Wear[_headIndex].SetActive(true);
 		}
 		PlayerWearManager.SetHeadEquipIndex(_headIndex);
-		int wearModelIndex = 0;
-		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		int wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
 		g_HeadContainer.transform.parent = t_HeadDecoParent[wearModelIndex];
 		g_HeadContainer.transform.localPosition = Vector3.zero;
 		g_HeadContainer.transform.localEulerAngles = Vector3.zero;
@@ -462,8 +460,7 @@ public class PlayerEquipManager : MonoBehaviour
 			g_Wear[_decoIndex].SetActive(true);
 		}
 		PlayerWearManager.SetDecoEquipIndex(_decoIndex);
-		int wearModelIndex = 0;
-		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		int wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
 		g_DecoContainer.transform.parent = t_HeadDecoParent[wearModelIndex];
 		g_DecoContainer.transform.localPosition = Vector3.zero;
 		g_DecoContainer.transform.localEulerAngles = Vector3.zero;
@@ -494,8 +491,7 @@ public class PlayerEquipManager : MonoBehaviour
 			g_Wear[_wingIndex].SetActive(true);
 		}
 		PlayerWearManager.SetWingEquipIndex(_wingIndex);
-		int wearModelIndex = 0;
-		wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
+		int wearModelIndex = ((PlayerWearManager.GetCostumeEquipIndex() < 1) ? PlayerWearManager.GetWearEquipIndex() : PlayerWearManager.GetCostumeEquipIndex());
 		g_WingContainer.transform.parent = t_WingParent[wearModelIndex];
 		g_WingContainer.transform.localPosition = Vector3.zero;
 		g_WingContainer.transform.localEulerAngles = Vector3.zero;
