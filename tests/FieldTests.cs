@@ -11,7 +11,7 @@ public class FieldTests : Start {
 
 	static bool Playing(Animator a, string state) { return a.GetCurrentAnimatorStateInfo(0).IsName(state); }
 
-	// J1: the village gate loads Field01, whose manager places the player for the map it came from, saves the map, plays its music,
+	// the village gate loads Field01, whose manager places the player for the map it came from, saves the map, plays its music,
 	// shows the quest icon and places the 14 monsters at their spawn points; the middle monster waits for its timer (see KillMonsters)
 	[Fact]
 	public void EnterAFieldThroughTheGate() {
@@ -30,7 +30,7 @@ public class FieldTests : Start {
 		Assert.False(field.g_EnemyMiddle01.activeSelf);
 	}
 
-	// J2: a melee monster of Field02 comes from its spawn point and swings (its damage less the wear's defence 2); the ranged ones
+	// a melee monster of Field02 comes from its spawn point and swings (its damage less the wear's defence 2); the ranged ones
 	// shoot bullets; a monster whose player has gone out of range leaves the attack list
 	[Fact]
 	public void BeHuntedByMonsters() {
@@ -46,7 +46,7 @@ public class FieldTests : Start {
 		Assert.DoesNotContain(melee, MyCharacter.lst_EnemyTarget);
 	}
 
-	// J3: the attack button (raycast from the UI camera) swings at the nearest monster in range, turning to it, once per the weapon's
+	// the attack button (raycast from the UI camera) swings at the nearest monster in range, turning to it, once per the weapon's
 	// cooldown (0.78 s for weapon 1); no swing while fishing or gathering
 	[Fact]
 	public void AttackTheNearestMonster() {
@@ -72,7 +72,7 @@ public class FieldTests : Start {
 		Assert.False(Playing(MyCharacter.m_myCharacter._playerAnim, "1HAttack"));
 	}
 
-	// J4: a hit of weapon 3 (upgrade 11: 32) kills a 뚜벅이 (22 hp): it leaves the attack list, gives its 22 exp (level 2, a stat point),
+	// a hit of weapon 3 (upgrade 11: 32) kills a 뚜벅이 (22 hp): it leaves the attack list, gives its 22 exp (level 2, a stat point),
 	// counts for the soldier's hunt of 뚜벅이 but not for the hunter's bounty, advances the combat skill, and comes back at its spawn
 	// point 5 s later; the timer's 정예뚜벅이 (44 hp) counts for the hunter, and 뚜벅이 no longer for the soldier once he hunts 개굴이
 	[Fact]
@@ -107,7 +107,7 @@ public class FieldTests : Start {
 		Assert.True(field.g_EnemyMiddle01.activeSelf);
 	}
 
-	// J5: the kill's gold flies from the monster into the player's pickup trigger; in a field GetBowlItem pays the level (at most 20)
+	// the kill's gold flies from the monster into the player's pickup trigger; in a field GetBowlItem pays the level (at most 20)
 	// plus 1 or 2 and shows it over the player; beside it the monster's part goes to the ItemManager (뚜벅이's 뚜벅잎, 개굴이's 개굴이다리)
 	[Fact]
 	public void PickUpTheDroppedGoldAndParts() {
@@ -123,7 +123,7 @@ public class FieldTests : Start {
 		Assert.Equal(new[] { 1, 1 }, new[] { PlayerEtcItemManager.GetEtcItemIndex(1), PlayerEtcItemManager.GetEtcItemIndex(2) });
 	}
 
-	// J6: Dungeon03's boss and monsters kill the player ("DM_Death", the die tutorial the first time, the popup 1.5 s later); dead, no
+	// Dungeon03's boss and monsters kill the player ("DM_Death", the die tutorial the first time, the popup 1.5 s later); dead, no
 	// monster hits and the attack button does nothing; the popup revives with a scroll (none: a toast), not with an ad (none ready),
 	// and after the next death goes back to the village with 2 fatigue less
 	[Fact]
@@ -154,7 +154,7 @@ public class FieldTests : Start {
 		Assert.Equal(110f, myPlayer.fCurrentHP);
 	}
 
-	// J4: Dungeon03's boss (BossAI, 210 hp) counts for the hunter's last bounty (18, 서큐버스퀸) and the researcher's quest 25;
+	// Dungeon03's boss (BossAI, 210 hp) counts for the hunter's last bounty (18, 서큐버스퀸) and the researcher's quest 25;
 	// the player, with 15 stat points in hp, lives through its first blow
 	[Fact]
 	public void KillTheBoss() {
@@ -171,7 +171,7 @@ public class FieldTests : Start {
 		Assert.Equal(myPlayer.PlayerState.IDLE, MyCharacter.m_myCharacter._myPlayer._playerState);
 	}
 
-	// J7: buff foods from the bag: 양념장어 (45) +8 damage and 조개탕 (46) a 6 % shorter swing, their icons lit; three minutes later
+	// buff foods from the bag: 양념장어 (45) +8 damage and 조개탕 (46) a 6 % shorter swing, their icons lit; three minutes later
 	// (the clock run a hundred times faster) the damage is back and both icons are dim
 	[Fact]
 	public void EatBuffFoods() {
@@ -194,7 +194,7 @@ public class FieldTests : Start {
 		Assert.Equal(0.78f, PlayerInfo.GetPlayerAttackSpeed(), 4);
 	}
 
-	// J8: a harvest advances the woodcutting skill (level 1 needs 3): at 2 of 3 the tree's harvest makes level 2 with its level-up
+	// a harvest advances the woodcutting skill (level 1 needs 3): at 2 of 3 the tree's harvest makes level 2 with its level-up
 	// image; a catch advances the fishing skill; the skill panel shows each skill's level and share of the next
 	[Fact]
 	public void LevelTheWoodcuttingSkill() {
@@ -227,7 +227,7 @@ public class FieldTests : Start {
 		Assert.Contains("label SceneSave/UISkillLevelInfo/lbl_expText3: 33%", shown);
 	}
 
-	// J9: the jump button makes the player jump ("jump", the shadow hidden) and land ("foot4", the shadow back); a trampoline met on
+	// the jump button makes the player jump ("jump", the shadow hidden) and land ("foot4", the shadow back); a trampoline met on
 	// the ground bounces its spring; no jump while gathering or fishing (a toast each)
 	[Fact]
 	public void JumpAndBounce() {
@@ -249,7 +249,7 @@ public class FieldTests : Start {
 		Assert.Contains("toast (red): 채집 중에는 할 수 없습니다", Do(host, "tap Tree 2", "click CollectBTN", "touch JumpBTN"));
 	}
 
-	// J10: the hp and damage shown count the player's stat points (10 hp and 1 damage each); a tap on a monster shows its hp bar;
+	// the hp and damage shown count the player's stat points (10 hp and 1 damage each); a tap on a monster shows its hp bar;
 	// falling off the map's edge puts the player back at Field01's place
 	[Fact]
 	public void StatsHpBarAndFallingOff() {
@@ -269,7 +269,7 @@ public class FieldTests : Start {
 		Assert.Equal(new Vector3(42, 0, -6), MyCharacter.m_myCharacter.transform.position);
 	}
 
-	// J11: the gates join the maps as Global.GetStartPosition does: a player of 57 walks from the village to the canyon's last field and back,
+	// the gates join the maps as Global.GetStartPosition does: a player of 57 walks from the village to the canyon's last field and back,
 	// then to Dungeon03 and back, arriving each time where the game puts a player coming from the map left
 	[Fact]
 	public void WalkTheWorldThroughItsGates() {
@@ -284,7 +284,7 @@ public class FieldTests : Start {
 		}
 	}
 
-	// J12: Field02's silver chest, shown until it is opened, needs a silver key; opened, it pays, and the field shows its bronze one instead
+	// Field02's silver chest, shown until it is opened, needs a silver key; opened, it pays, and the field shows its bronze one instead
 	[Fact]
 	public void OpenAFieldChest() {
 		GameHost host = Continue(102, () => { });

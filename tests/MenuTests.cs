@@ -30,7 +30,7 @@ public class MenuTests : Start {
 	public void OptionsSwitchSoundAndJoystickAndANewStartAppliesThem() {
 		GameHost host = InVillage();
 		host.Do("click GameBTN 10");
-		// a new save has no camera choice yet: the first of each is shown (it threw before)
+		// a new save has no camera choice yet: the first of each is shown
 		List<string> shown = host.Do("click OptionBTN");
 		Assert.Contains("shown SceneSave/OptionManager/ZoomOn1", shown);
 		Assert.Contains("shown SceneSave/OptionManager/RotateOn1", shown);
