@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine (UnityEngine.Component, Behaviour, MonoBehaviour, coroutines): Invoke, coroutines and the component API.
-using System;
 using System.Collections;
 
 namespace UnityEngine {
@@ -12,7 +11,6 @@ namespace UnityEngine {
 		public override string name { get { return m_GameObject.name; } set { m_GameObject.name = value; } }
 		public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
@@ -28,16 +26,13 @@ namespace UnityEngine {
 		public void InvokeRepeating(string methodName, float time, float repeatRate) {
 			UnityHost.s_Invokes.Add(new UnityHost.Invocation { m_Owner = this, m_Name = methodName, m_At = Time.s_Time + time, m_Rate = repeatRate });
 		}
-		public void CancelInvoke() { UnityHost.s_Invokes.RemoveAll(i => (object)i.m_Owner == this); }
 		public void CancelInvoke(string methodName) { UnityHost.s_Invokes.RemoveAll(i => (object)i.m_Owner == this && i.m_Name == methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return UnityHost.Run(this, routine, null); }
 		public Coroutine StartCoroutine(string methodName, object value = null) {
 			return UnityHost.Run(this, UnityHost.Call(UnityHost.Method(GetType(), methodName), this, value) as IEnumerator, methodName);
 		}
-		public void StopCoroutine(string methodName) { UnityHost.Stop(r => (object)r.m_Owner == this && r.m_Name == methodName); }
 		public void StopCoroutine(IEnumerator routine) { UnityHost.Stop(r => (object)r.m_Owner == this && r.m_Routine == routine); }
-		public void StopCoroutine(Coroutine routine) { UnityHost.Stop(r => (object)r == routine); }
 	}
 
 	public class YieldInstruction { }
